@@ -7,7 +7,7 @@ using LanvaLix.Properties;
 
 namespace LanvaLix
 {
-    public class FitnessForm : TheoBaseForm
+    public class FitnessForm : ValbetiaBaseForm
     {
         private GZGInfoForm GZGForm;
 

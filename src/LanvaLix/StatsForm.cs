@@ -7,7 +7,7 @@ using static TheoCore.Theo;
 
 namespace LanvaLix
 { 
-public class StatsForm : TheoBaseForm
+public class StatsForm : ValbetiaBaseForm
    {int[,]           Stats;
     Panel[]          Pan;
     Label[]          Lbl;

@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 
 using TheoCore;
+using Index = TheoCore.IndexMap;
 
 namespace LanvaLix
 {

@@ -18,7 +18,7 @@ namespace LanvaLix
             // attempt is refused or fails.
             SyncCheck.Visible = false;
 
-            if (Theo.Activation == eTheoActivation.Demo)
+            if (Theo.Activation == ActivationState.Demo)
             {
                 App.showErrMessage("Eine Synchronisierung ist erst nach Aktivierung der Vollversion möglich.", "FEHLER");
                 return;

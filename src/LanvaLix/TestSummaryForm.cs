@@ -46,10 +46,10 @@ namespace LanvaLix
         {
             int maxErrPoints = Theo.getMaxErrPoints(QS.FSK, Theo.FSExtension);
 
-            // A non-zero status means passed; the critical-error count is passed in as well as the
-            // points.
-            int bestanden = Theo.getTestStatus(maxErrPoints, QS.cntErrorPoints, QS.cntErrorCritical);
-            if (bestanden != 0)
+            // Any status but Failed means passed; the critical-error count is passed in as well as
+            // the points.
+            TestStatus bestanden = Theo.getTestStatus(maxErrPoints, QS.cntErrorPoints, QS.cntErrorCritical);
+            if (bestanden != TestStatus.Failed)
             {
                 // bestanden
                 PassFailLbl.Text = "bestanden";

@@ -8,7 +8,7 @@ namespace LanvaLix {
     /// <summary>
     /// Form to display the testinfos of past test results.
     /// </summary>
-    public class TestsForm : TheoBaseForm {
+    public class TestsForm : ValbetiaBaseForm {
         private TestInfo[] TestInfos;       // array of testinfo objects
 
         private IContainer components;

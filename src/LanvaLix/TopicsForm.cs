@@ -8,7 +8,7 @@ using System.IO;
 
 namespace LanvaLix
 {
-	public class TopicsForm : TheoBaseForm
+	public class TopicsForm : ValbetiaBaseForm
 	{
 		#region --- Fields ---
 
@@ -123,8 +123,8 @@ namespace LanvaLix
 			int.TryParse(panel.Name.Substring(1, 2), out topic);
 			if (panel.Tag.ToString() == "ON")
 			{
-				App.checkAndShowDemoWarning(Mode: 'T');
-				Theo.QS = Theo.Index.createExerciseUnit(Theo.LearnMode, Theo.FSKSelection, topic, cntPerUnit: 30);
+				App.checkAndShowDemoWarning(context: 'T');
+				Theo.QS = Theo.Index.createExerciseUnit(Theo.LearnMode, Theo.FSKSelection, topic, maxQuestions: 30);
 				App.gotoForm(typeof(QuestionForm));
 			}
 		}

@@ -136,7 +136,7 @@ namespace LanvaLix
 				"\n\nEs wird das Programm samt Lernstatus und ca. " + App.bytesToKiloMegaGigaBytes(diffinDirs) + " an Lerninhalten gelöscht." +
 				"\n\nDu kannst die App zu einem späteren Zeitpunkt neu installieren und mit " +
 				"Deinem Namen und Deinem  Aktivierungscode '" +
-				ValbetiaCore.Valbetia.ActivationCode + "' wieder re-aktivieren. Dein Lernstatus " +
+				TheoCore.Theo.ActivationCode + "' wieder re-aktivieren. Dein Lernstatus " +
 				"und Deine restliche Nutzungszeit werden dann wieder hergestellt." +
 				"\n\nDanke, dass Du Dich für Valbetia entschieden hast. Wir hoffen, Du warst damit erfolgreich in der Prüfung.\n" +
 				"\n     Das Valbetia-Team \n     von Lernwerk Beispiel GmbH",
@@ -185,15 +185,15 @@ namespace LanvaLix
 		#region Window Events Handlers
 		public void setFSKLabel()
 		{
-			FSK.Text = string.Join(", ", ValbetiaCore.Valbetia.FSK);
-			FSK.Text += ValbetiaCore.Valbetia.FSExtension ? "\nErweiterung" : "\nErsterwerb";
+			FSK.Text = string.Join(", ", TheoCore.Theo.FSK);
+			FSK.Text += TheoCore.Theo.FSExtension ? "\nErweiterung" : "\nErsterwerb";
 		}
 		public void setSyncLabel()
 		{
 			MenuSyncLbl.Text = "Letzte Synchronisierung: \n";
 			// DateTime.MinValue means no synchronisation has happened yet.
-			if (ValbetiaCore.Valbetia.LastSynchronisationDate > DateTime.MinValue)
-				MenuSyncLbl.Text += ValbetiaCore.Valbetia.LastSynchronisationDate.ToString("d. MMM yyyy, H:mm");
+			if (TheoCore.Theo.LastSynchronisationDate > DateTime.MinValue)
+				MenuSyncLbl.Text += TheoCore.Theo.LastSynchronisationDate.ToString("d. MMM yyyy, H:mm");
 			else
 				MenuSyncLbl.Text += "-  -  -";
 		}

@@ -9,7 +9,6 @@ using System.Windows;
 using System.Windows.Forms;
 
 using System.Linq;
-using Theo;
 
 namespace TheoCore
 {
@@ -126,10 +125,10 @@ namespace TheoCore
                 {
                     if (qs.FSK.ToUpper() == FSK)
                     {
-                        // Counting stops at the first expired or unresulted test of this class, so
-                        // only an unbroken run from the start of the list counts. This is the "in
-                        // Folge" wording used below.
-                        if (qs.isExpiredTest() || qs.testResult == QuestionSet.TestResult.None) break;
+                        // Counting stops at the first expired, unresulted or failed test of this
+                        // class, so only an unbroken run of passes from the start of the list
+                        // counts. This is the "in Folge" wording used below.
+                        if (qs.isExpiredTest() || qs.testResult == TestStatus.Pending || qs.testResult == TestStatus.Failed) break;
 
                         TestsPassed++;
                         if ((last == DateTime.MinValue) || qs.endTime < last) last = qs.endTime;

@@ -518,6 +518,10 @@ namespace TheoCore
             return false;
         }
 
+        /** Spalten von computeStats (siehe dort)
+        */
+        public enum StatCnt { Questions, New, Repeat0, Repeat2, Repeat1a, Repeat1b, Reif, PctLearned };
+
         /** Statistik für die Einschätzen-Nudeln lernen/prüfen
         */
         public int[,] computeStats(String FSK)

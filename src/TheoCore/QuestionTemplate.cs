@@ -559,6 +559,9 @@ namespace TheoCore
 
     public class QuestionSet
     {
+        public const int QuestionsPerUnit = Theo.QSetStdSize;       // a learning unit in Demo mode
+        public const int QuestionsPerTest = Theo.QSetTopicDemoSize; // a topic unit in Demo mode
+
         private Question[]         Q;              // the question array
 
         public int                 Position  = -1; // current question

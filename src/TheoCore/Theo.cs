@@ -7,15 +7,15 @@ using System.Linq;
 using System.Speech.Synthesis;
 using System.Text;
 using System.Windows;
-using System.Windows.Controls;
+using System.Windows.Forms;
 
 
 namespace TheoCore
 {
     public enum ClaimState { NotStarted, Claim, Question, Interrupt, Correct, Incorrect, Terminated, Counted };
     public enum ActivationState { Demo, Provisional, Full, Expired };
-    public enum LearnMode { Look, Test, Review, Print };
-    public enum QSetType { Empty, Topic, Test, Bricks, Unfinished, FromServer };
+    public enum LearnMode { Look, Test, Review, Print, Automatic, ErrorsFirst };
+    public enum QSetType { Empty, Topic, Test, Bricks, Unfinished, FromServer, Exercise };
 
     internal static class Theo
     {

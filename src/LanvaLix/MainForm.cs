@@ -1,0 +1,10 @@
+namespace LanvaLix
+{
+    public class MainForm : ValbetiaBaseForm
+    {
+        public MainForm()
+        {
+            Name = "MainForm";
+        }
+    }
+}

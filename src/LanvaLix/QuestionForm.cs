@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace LanvaLix
+{
+    public class QuestionForm : Form
+    {
+        public void Question_Init()
+        {
+        }
+    }
+}

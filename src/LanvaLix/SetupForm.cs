@@ -1,0 +1,6 @@
+namespace LanvaLix
+{
+    public class SetupForm : ValbetiaBaseForm
+    {
+    }
+}
