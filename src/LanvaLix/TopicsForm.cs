@@ -125,6 +125,7 @@ namespace LanvaLix
 			{
 				App.checkAndShowDemoWarning(context: 'T');
 				Theo.QS = Theo.Index.createExerciseUnit(Theo.LearnMode, Theo.FSKSelection, topic, maxQuestions: 30);
+				App.CurrentQSType = "T";
 				App.gotoForm(typeof(QuestionForm));
 			}
 		}
