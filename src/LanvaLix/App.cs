@@ -42,7 +42,7 @@ namespace LanvaLix
         public static readonly string UUID_FILE1 = Path.Combine(VIDEO_TEMP_ROOT, "tempAAC2358.tmp");
         public static readonly string UUID_FILE2 = Path.Combine(CONTENTPATH, "INSTALL.DAT");
 
-        public static readonly string ALTARIX_HOME = "http://www.altarix.example/";
+        public static readonly string ALTARIX_HOME = LanvaLix.Properties.Settings.Default.ServerHome;
         public static readonly string SERVER_ROOT_PATH = ALTARIX_HOME + "app/";
         public static readonly bool AutoAnswer = false;
         public static int AutoAnswerProbRight = 0;
@@ -1050,7 +1050,7 @@ namespace LanvaLix
             try
             {
                 var ping = new Ping();
-                var reply = ping.Send("8.8.8.8", timeout);
+                var reply = ping.Send(LanvaLix.Properties.Settings.Default.PingHost, timeout);
                 if (reply.Status == IPStatus.Success)
                 {
                     isINConnected_last_OK = DateTime.Now.Ticks;
@@ -1065,7 +1065,7 @@ namespace LanvaLix
             try
             {
                 var ping = new Ping();
-                var reply = ping.Send("www.altarix.example", timeout);
+                var reply = ping.Send(new Uri(ALTARIX_HOME).Host, timeout);
                 if (reply.Status == IPStatus.Success)
                 {
                     isINConnected_last_OK = DateTime.Now.Ticks;

@@ -35,7 +35,7 @@ namespace LanvaLix
         {
             FlatStyle = FlatStyle.Flat;
             FlatAppearance.BorderSize = 0;
-            ForeColor = Color.White;
+            ForeColor = App.RGBDarkBlueCI;
         }
 
         protected override void OnClick(EventArgs e)
@@ -48,7 +48,7 @@ namespace LanvaLix
         {
             base.OnPaint(pevent);
             if (isChecked)
-                using (var b = new SolidBrush(Color.White))
+                using (var b = new SolidBrush(App.RGBOrangeCI))
                     pevent.Graphics.FillRectangle(b, 0, Height - 4, Width, 4);
         }
     }

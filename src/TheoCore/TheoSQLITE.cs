@@ -37,7 +37,7 @@ namespace TheoCore
             }
 
             DBOpenSyncTicks = syncTicks + MAX_DBOPEN_DELAY; // lock the current openingby extending to timeout for next opening
-            dbConnection = new SQLiteConnection("Data Source=" + LanvaLix.App.DBFILEPATH + ";Version=3;");
+            dbConnection = new SQLiteConnection("Data Source=" + LanvaLix.App.DBFILEPATH + ";Version=3;FailIfMissing=True;");
             dbConnection.Open();
         }
         public static void close()
