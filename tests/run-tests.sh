@@ -3,7 +3,7 @@
 # in Xvfb for the forms. The tests start the server stand-in themselves.
 set -euo pipefail
 cd "$(dirname "$0")/.."
-dotnet build tests/LanvaLix.Tests/LanvaLix.Tests.csproj
+dotnet build tests/LanvaLix.Tests/LanvaLix.Tests.csproj -nologo -v q -clp:ErrorsOnly
 sh stubs/registry/install-registry.sh
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" \

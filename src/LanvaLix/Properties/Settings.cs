@@ -47,7 +47,8 @@ namespace LanvaLix.Properties {
                 if (!IsUserScoped(p)) continue;
                 XmlElement e = doc.CreateElement("setting");
                 e.SetAttribute("name", p.Name);
-                e.InnerText = TypeDescriptor.GetConverter(p.PropertyType).ConvertToInvariantString(this[p.Name]);
+                string text = TypeDescriptor.GetConverter(p.PropertyType).ConvertToInvariantString(this[p.Name]);
+                if (!string.IsNullOrEmpty(text)) e.InnerText = text;
                 root.AppendChild(e);
             }
             Directory.CreateDirectory(Path.GetDirectoryName(UserFile));
