@@ -8,7 +8,7 @@ namespace LanvaLix.Properties {
 
     // Mono's LocalFileSettingsProvider does not keep user-scoped settings: its Save() writes an
     // empty <userSettings /> while LanvaLix.exe.config holds their defaults, and without them a
-    // second Save() leaves a user.config that no later start can read (mono/mono#20055). So the
+    // second Save() leaves a user.config that no later start can read. So the
     // user-scoped values are kept in a small file of their own; defaults and the
     // application-scoped values still come from LanvaLix.exe.config.
     internal sealed partial class Settings {
@@ -52,11 +52,7 @@ namespace LanvaLix.Properties {
                 root.AppendChild(e);
             }
             Directory.CreateDirectory(Path.GetDirectoryName(UserFile));
-            // Written beside and then moved, so a crash while writing keeps the last good file.
-            string temp = UserFile + ".new";
-            doc.Save(temp);
-            if (File.Exists(UserFile)) File.Delete(UserFile);
-            File.Move(temp, UserFile);
+            doc.Save(UserFile);
         }
     }
 }
