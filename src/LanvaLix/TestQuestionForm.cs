@@ -126,7 +126,7 @@ namespace LanvaLix
 			NumFeedbackHeader.Visible = isNumeric && Q.isEvaluated;
 			VideoControlPanel.Visible = isVideoTask;
 			ExplainTextFrame.Visible = false;
-			ExplainText.Rtf = null;
+			ExplainText.Text = "";
 			ExplainText.ScrollBars = RichTextBoxScrollBars.None;
 
 			if (isStandard) {
@@ -563,12 +563,12 @@ namespace LanvaLix
 		{
 			// The button toggles: a second click, or an empty explanation, hides the frame.
 			if (String.IsNullOrEmpty(Q.explainText) || ExplainTextFrame.Visible) {
-				ExplainText.Rtf = null;
+				ExplainText.Text = "";
 				ExplainTextFrame.Visible = false;
 				ExplainText.ScrollBars = RichTextBoxScrollBars.None;
 				return;
 			}
-			ExplainText.Rtf = null;
+			ExplainText.Text = "";
 			ExplainTextFrame.Visible = true; 
 			ExplainText.ScrollBars = RichTextBoxScrollBars.None;
 			try {
