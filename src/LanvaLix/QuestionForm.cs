@@ -63,7 +63,8 @@ namespace LanvaLix
 				Updating = false;
 				return;
 			}
-			ZurueckBtn.Visible = SpaeterBtn.Visible = AuswertenBtn.Visible = WeiterBtn.Visible = MerklisteBtn.Visible = true;
+			ZurueckBtn.Visible = WeiterBtn.Visible = MerklisteBtn.Visible = true;
+			SpaeterBtn.Visible = AuswertenBtn.Visible = !Reviewing;
 			if (Theo.Language != "DEU")
 				Q.switchLanguage(Theo.LanguageSelected);
 			SwitchLanguageBtn.Visible = Theo.Language != "DEU";
@@ -182,7 +183,9 @@ namespace LanvaLix
 				c.SetBounds(x, y, w, h);
 				y += h + 6;
 			}
-			ExplainText.SetBounds(x, y + 4, w, Math.Max(60, NavigationPanel.Top - y - 12));
+			// As high as the explanation needs, at most down to the buttons (then it scrolls).
+			int eh = (Q == null) ? 0 : App.measureText(App.stripHtmlFromText(Q.explainText ?? ""), ExplainText.Font, new Size(w - 20, int.MaxValue), TextFormatFlags.WordBreak).Height + 12;
+			ExplainText.SetBounds(x, y + 4, w, Math.Max(40, Math.Min(eh, NavigationPanel.Top - y - 12)));
 			VideoPlayBtn.Top = QuestionTextAddendum.Visible ? QuestionTextAddendum.Bottom + 6 : ImageBox.Bottom + 6;
 		}
 
