@@ -98,8 +98,8 @@ def build_catalogue():
             if fields[0] == "Variante":           # next variant of the question above
                 variant += 1
                 row("DEU", variant, fields[1], fields[2:5], None)
-            elif fields[0] == "ENG":              # English rows of the question above
-                row("ENG", 0, fields[1], fields[2:5], fields[5])
+            elif fields[0] == "ENG":              # English row of the question or Variante line above
+                row("ENG", variant, fields[1], fields[2:5], fields[5] if len(fields) > 5 else None)
             else:
                 qid, classes, points, extra, text, a1, a2, a3, expl = fields
                 num = extra.startswith("=")       # number question: "=value" or "=value1,value2"
