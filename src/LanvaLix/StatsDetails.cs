@@ -14,21 +14,17 @@ namespace LanvaLix
         private IContainer components;
         private Label TitleLbl;
         private Label CountsLbl;
+        private Label ValuesLbl;
 
         public StatsDetails(int[,] stats, int topic, string title, string fsk)
         {
             InitializeComponent();
 
             TitleLbl.Text = title + " (Kl. " + fsk + ")";
-            CountsLbl.Text =
-                $"Fragen gesamt:\t{stats[topic, 0]}\n" +
-                $"zuletzt falsch:\t{stats[topic, 1]}\n" +
-                $"Fortschritt unter 33%:\t{stats[topic, 2]}\n" +
-                $"Fortschritt ab 33%:\t{stats[topic, 3]}\n" +
-                $"Fortschritt ab 50%:\t{stats[topic, 4]}\n" +
-                $"Fortschritt ab 66%:\t{stats[topic, 5]}\n" +
-                $"prüfungsreif:\t{stats[topic, 6]}\n" +
-                $"Lernfortschritt:\t{stats[topic, 7]}%";
+            CountsLbl.Text = "Fragen gesamt:\nzuletzt falsch:\nFortschritt unter 33%:\nFortschritt ab 33%:\n" +
+                             "Fortschritt ab 50%:\nFortschritt ab 66%:\nprüfungsreif:\nLernfortschritt:";
+            ValuesLbl.Text = $"{stats[topic, 0]}\n{stats[topic, 1]}\n{stats[topic, 2]}\n{stats[topic, 3]}\n" +
+                             $"{stats[topic, 4]}\n{stats[topic, 5]}\n{stats[topic, 6]}\n{stats[topic, 7]}%";
         }
 
         protected override void Dispose(bool disposing)
@@ -44,6 +40,7 @@ namespace LanvaLix
         {
             this.TitleLbl = new Label();
             this.CountsLbl = new Label();
+            this.ValuesLbl = new Label();
             this.SuspendLayout();
             // 
             // TitleLbl
@@ -64,7 +61,17 @@ namespace LanvaLix
             this.CountsLbl.Name = "CountsLbl";
             this.CountsLbl.Padding = new Padding(8, 4, 8, 4);
             this.CountsLbl.TabIndex = 1;
-            this.CountsLbl.UseMnemonic = false;
+            // 
+            // ValuesLbl
+            // 
+            this.ValuesLbl.Dock = DockStyle.Right;
+            this.ValuesLbl.Font = this.CountsLbl.Font;
+            this.ValuesLbl.ForeColor = Color.White;
+            this.ValuesLbl.Name = "ValuesLbl";
+            this.ValuesLbl.Padding = new Padding(8, 4, 8, 4);
+            this.ValuesLbl.Size = new Size(70, 170);
+            this.ValuesLbl.TabIndex = 2;
+            this.ValuesLbl.TextAlign = ContentAlignment.TopRight;
             // 
             // StatsDetails
             // 
@@ -73,6 +80,7 @@ namespace LanvaLix
             this.ClientSize = new Size(300, 200);
             this.ControlBox = false;
             this.Controls.Add(this.CountsLbl);
+            this.Controls.Add(this.ValuesLbl);
             this.Controls.Add(this.TitleLbl);
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "StatsDetails";
