@@ -52,7 +52,7 @@ namespace LanvaLix
 
         private CheckBox addFSKCheckBox(string fsk)
         {
-            CheckBox cb = new CheckBox() { Text = fsk, AutoSize = true, Margin = new Padding(0, 0, 18, 8) };
+            CheckBox cb = new CheckBox() { Name = "FSKChk_" + fsk, Text = fsk, AutoSize = true, Margin = new Padding(0, 0, 18, 8) };
             FSKFlow.Controls.Add(cb);
             return cb;
         }
@@ -194,7 +194,11 @@ namespace LanvaLix
             // The answer alone decides the activation state, and may change the classes too.
             Server.processGeneralReponse();
             if (string.Join("-", Theo.FSK) != oldFSK || Theo.FSExtension != oldExtension)
+            {
+                if (Array.IndexOf(Theo.FSK, Theo.FSKSelection) < 0)
+                    Theo.FSKSelection = Theo.FSK[0];
                 Theo.updateIndex();
+            }
             loadSettings();
 
             // Shown here, so the main screen does not show it a second time.
