@@ -376,6 +376,8 @@ namespace LanvaLix
                 }
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 ResponseText = new StreamReader(response.GetResponseStream()).ReadToEnd();
+                // Closed at once, or the connection stays taken and later requests wait for it.
+                response.Close();
                 // Any 2xx is normalised to OK. Any other status or exception leaves ResponseText
                 // empty, so response lookups then see nothing.
                 if ((int)response.StatusCode >= 200 && (int)response.StatusCode < 300)
