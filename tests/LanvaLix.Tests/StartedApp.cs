@@ -19,8 +19,12 @@ namespace LanvaLix.Tests
         public readonly bool Started;
         Process server;
 
+        // The program's own content is set aside while the tests run and put back afterwards.
+        static readonly string ProgramContent = ContentFolder + ".before-tests";
+
         public StartedApp()
         {
+            if (Directory.Exists(ContentFolder) && !Directory.Exists(ProgramContent)) Directory.Move(ContentFolder, ProgramContent);
             if (Directory.Exists(ContentFolder)) Directory.Delete(ContentFolder, true);
             if (Directory.Exists(ServerState)) Directory.Delete(ServerState, true);
             StartServer();
@@ -51,7 +55,15 @@ namespace LanvaLix.Tests
             server = null;
         }
 
-        public void Dispose() { StopServer(); }
+        public void Dispose()
+        {
+            StopServer();
+            if (Directory.Exists(ProgramContent))
+            {
+                Directory.Delete(ContentFolder, true);
+                Directory.Move(ProgramContent, ContentFolder);
+            }
+        }
     }
 
     [CollectionDefinition("App")]
