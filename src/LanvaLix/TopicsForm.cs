@@ -88,6 +88,9 @@ namespace LanvaLix
 			// Erforderlich für die Windows Form-Designerunterstützung
 			//
 			InitializeComponent();
+			// Counters and panel states are set before the first mouse event, which under Mono can
+			// come before Activated.
+			updateCounters();
 		}
 		#endregion
 
