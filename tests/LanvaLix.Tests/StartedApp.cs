@@ -27,6 +27,7 @@ namespace LanvaLix.Tests
             if (Directory.Exists(ContentFolder) && !Directory.Exists(ProgramContent)) Directory.Move(ContentFolder, ProgramContent);
             if (Directory.Exists(ContentFolder)) Directory.Delete(ContentFolder, true);
             if (Directory.Exists(ServerState)) Directory.Delete(ServerState, true);
+            LanvaLix.Properties.Settings.UserFile = Path.Combine(ServerState, "user.config");   // not the program's
             StartServer();
             Started = App.Start();
         }
