@@ -27,8 +27,8 @@ namespace LanvaLix.Tests
             if (Directory.Exists(ContentFolder) && !Directory.Exists(ProgramContent)) Directory.Move(ContentFolder, ProgramContent);
             if (Directory.Exists(ContentFolder)) Directory.Delete(ContentFolder, true);
             if (Directory.Exists(ServerState)) Directory.Delete(ServerState, true);
-            LanvaLix.Properties.Settings.UserFile = Path.Combine(ServerState, "user.config");   // not the program's
             StartServer();
+            LanvaLix.Properties.Settings.UserFile = Path.Combine(ServerState, "user.config");   // saved apart from the program's
             Started = App.Start();
         }
 
@@ -43,7 +43,7 @@ namespace LanvaLix.Tests
             server = Process.Start(psi);
             string line = server.StandardOutput.ReadLine();
             if (line == null || !line.Contains("listening"))
-                throw new InvalidOperationException("server stand-in did not start: " + server.StandardError.ReadToEnd());
+                throw new InvalidOperationException("server stand-in did not start on " + App.ALTARIX_HOME + ": " + server.StandardError.ReadToEnd());
         }
 
         public void StopServer()
