@@ -37,6 +37,8 @@ namespace TheoCore
             }
 
             DBOpenSyncTicks = syncTicks + MAX_DBOPEN_DELAY; // lock the current openingby extending to timeout for next opening
+            // Without a catalogue the open fails, as it does on the content folder itself, instead of
+            // creating an empty database file.
             dbConnection = new SQLiteConnection("Data Source=" + LanvaLix.App.DBFILEPATH + ";Version=3;FailIfMissing=True;");
             dbConnection.Open();
         }
