@@ -28,6 +28,12 @@ namespace LanvaLix.Tests
             return texts;
         }
 
+        /// <summary>The control of that name anywhere on the form.</summary>
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
         // A message box draws its text itself, so its string fields are read as well.
         static IEnumerable<string> TextsOf(Form f)
         {

@@ -33,7 +33,7 @@ namespace LanvaLix.Tests
             using (var form = new TestSummaryForm())
             {
                 form.Show();
-                Assert.StartsWith(text, form.Controls.Find("PassFailLbl", true).Single().Text);
+                Assert.StartsWith(text, Dialogs.Find<Label>(form, "PassFailLbl").Text);
             }
         }
     }

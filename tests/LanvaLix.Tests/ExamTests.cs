@@ -25,7 +25,7 @@ namespace LanvaLix.Tests
 
             var form = new TestQuestionForm();
             form.Show();
-            var texts = Dialogs.Answer(() => ((Button)form.Controls.Find("AbgabeBtn", true).Single()).PerformClick(), DialogResult.Yes);
+            var texts = Dialogs.Answer(() => Dialogs.Find<Button>(form, "AbgabeBtn").PerformClick(), DialogResult.Yes);
 
             Assert.Single(texts);
             Assert.Equal(TestStatus.Passed, Theo.QS.testResult);
@@ -34,7 +34,7 @@ namespace LanvaLix.Tests
             Assert.Equal(count + 1, Theo.TestCount);
             Assert.Contains("\"pass\":2", Theo.decrypt(File.ReadAllText(App.TESTS_FILEPATH).Trim()));
             var summary = (Form)App.getActiveFormInstance(typeof(TestSummaryForm));
-            Assert.Equal("bestanden", summary.Controls.Find("PassFailLbl", true).Single().Text);
+            Assert.Equal("bestanden", Dialogs.Find<Label>(summary, "PassFailLbl").Text);
             summary.Dispose();
         }
 
@@ -57,7 +57,7 @@ namespace LanvaLix.Tests
             using (var form = new TestsForm())
             {
                 form.Show();
-                var infos = Enumerable.Range(0, 5).Select(i => (TestInfo)form.Controls.Find("TestInfo" + i, true).Single()).ToList();
+                var infos = Enumerable.Range(0, 5).Select(i => Dialogs.Find<TestInfo>(form, "TestInfo" + i)).ToList();
                 Assert.All(infos, t => Assert.True(t.Visible));
                 Assert.Equal(new[] { 0, 1, 2, 3, 12 }, infos.Select(t => (DateTime.Now - t.QS.endTime).Days));
                 Assert.All(infos, t => Assert.Equal("B", t.QS.FSK));

@@ -10,11 +10,6 @@ namespace LanvaLix.Tests
     {
         public LearningTests(StartedApp app) { Assert.True(app.Started); }
 
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         [Fact]
         public void An_answered_question_goes_into_the_learning_index_and_the_unit_ends_in_the_summary()
         {
@@ -26,18 +21,18 @@ namespace LanvaLix.Tests
             form.Show();
             Question q;
             while ((q = Theo.QS.Current()).isChecked == null || q.qType == QuestionType.Video)
-                Find<Button>(form, "WeiterBtn").PerformClick();
+                Dialogs.Find<Button>(form, "WeiterBtn").PerformClick();
             string history = Theo.Index[q.ID].history;
 
             for (int i = 0; i < q.isTrue.Length; i++)
-                Find<CheckBox>(form, "Option" + (i + 1)).Checked = q.isTrue[i];
-            Find<Button>(form, "AuswertenBtn").PerformClick();
-            Assert.Equal("Richtig!", Find<Label>(form, "ResultLbl").Text);
+                Dialogs.Find<CheckBox>(form, "Option" + (i + 1)).Checked = q.isTrue[i];
+            Dialogs.Find<Button>(form, "AuswertenBtn").PerformClick();
+            Assert.Equal("Richtig!", Dialogs.Find<Label>(form, "ResultLbl").Text);
             Assert.Equal(history + "R", Theo.Index[q.ID].history);
 
-            Find<Button>(form, "AbbrechenBtn").PerformClick();
+            Dialogs.Find<Button>(form, "AbbrechenBtn").PerformClick();
             var summary = (Form)App.getActiveFormInstance(typeof(SummaryForm));
-            Assert.StartsWith("0 Fehler", Find<Label>(summary, "TitleLbl").Text);
+            Assert.StartsWith("0 Fehler", Dialogs.Find<Label>(summary, "TitleLbl").Text);
             Assert.True(Theo.QS.isEvaluated && Theo.QS.synced);
             Assert.Equal(answered + 1, Theo.ErrorTrend.QuestionCount);
             summary.Dispose();

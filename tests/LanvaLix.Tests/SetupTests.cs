@@ -13,11 +13,6 @@ namespace LanvaLix.Tests
         readonly StartedApp app;
         public SetupTests(StartedApp app) { this.app = app; Assert.True(app.Started); }
 
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         [Fact]
         public void Changed_settings_are_kept_in_THEO_DAT_and_sent_with_the_next_sync()
         {
@@ -27,12 +22,12 @@ namespace LanvaLix.Tests
                 using (var form = new SetupForm())
                 {
                     form.Show();
-                    Find<TextBox>(form, "NameBox").Text = "Erika Mustermann";
-                    Find<CheckBox>(form, "FSKChk_A").Checked = true;
-                    Find<CheckBox>(form, "ExtensionChk").Checked = true;
-                    Find<ComboBox>(form, "LanguageBox").SelectedItem = "ENG-English";
-                    Find<CheckBox>(form, "AudioChk").Checked = true;
-                    Find<Button>(form, "SaveBtn").PerformClick();
+                    Dialogs.Find<TextBox>(form, "NameBox").Text = "Erika Mustermann";
+                    Dialogs.Find<CheckBox>(form, "FSKChk_A").Checked = true;
+                    Dialogs.Find<CheckBox>(form, "ExtensionChk").Checked = true;
+                    Dialogs.Find<ComboBox>(form, "LanguageBox").SelectedItem = "ENG-English";
+                    Dialogs.Find<CheckBox>(form, "AudioChk").Checked = true;
+                    Dialogs.Find<Button>(form, "SaveBtn").PerformClick();
                 }
                 Assert.Equal("FESA", Server.NextSyncToDos);
                 Assert.True(Theo.Index.computeStats(Theo.addGrundstoff("A"))[0, 0] > 0);
@@ -66,8 +61,8 @@ namespace LanvaLix.Tests
                 using (var form = new SetupForm())
                 {
                     form.Show();
-                    Find<TextBox>(form, "CodeBox").Text = code;
-                    var texts = Dialogs.Answer(() => Find<Button>(form, "ActivateBtn").PerformClick());
+                    Dialogs.Find<TextBox>(form, "CodeBox").Text = code;
+                    var texts = Dialogs.Answer(() => Dialogs.Find<Button>(form, "ActivateBtn").PerformClick());
                     Assert.Contains("nicht akzeptiert", texts.Single());
                     Assert.Contains("Demo-Modus", texts.Single());
                     Assert.Equal(code, Theo.ActivationCode);

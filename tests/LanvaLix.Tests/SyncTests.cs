@@ -62,7 +62,7 @@ namespace LanvaLix.Tests
             using (var form = new SyncForm())
             {
                 form.Show();
-                var texts = Dialogs.Answer(() => ((Button)form.Controls.Find("SyncBtn", true).Single()).PerformClick());
+                var texts = Dialogs.Answer(() => Dialogs.Find<Button>(form, "SyncBtn").PerformClick());
                 Assert.Contains("erst nach Aktivierung der Vollversion", texts.Single());
             }
             Assert.True(File.Exists(App.UNITS_FILEPATH));
