@@ -106,6 +106,7 @@ namespace LanvaLix
         {
             // Every click creates a new overlay and shows it modeless.
             GZGForm = new GZGInfoForm();
+            GZGForm.Disposed += new EventHandler(this.GZGForm_Disposed);
             App.overlayForm(this, GZGForm);
             GZGForm.Show();
         }

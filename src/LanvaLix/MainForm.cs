@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using TheoCore;
 
@@ -35,11 +36,15 @@ namespace LanvaLix
         }
 
         /// <summary>
-        /// A pending version decision and a message from the server are asked and shown once, after
+        /// A prepared software update is offered, and the next one looked for in the background; a
+        /// pending version decision and a message from the server are asked and shown once, after
         /// the main screen is up.
         /// </summary>
         private void MainForm_Shown(object sender, EventArgs e)
         {
+            if (App.checkForApplicationUpdateInstall())
+                return;
+            Task.Factory.StartNew(() => App.checkForApplicationUpdateDownload());
             if (App.NeedVersionDecision)
             {
                 App.NeedVersionDecision = false;

@@ -19,7 +19,8 @@ namespace LanvaLix.Tests
         public readonly bool Started;
         Process server;
 
-        // The program's own content is set aside while the tests run and put back afterwards.
+        // The program's own content is set aside while the tests run and put back afterwards; the
+        // tests' own content goes.
         static readonly string ProgramContent = ContentFolder + ".before-tests";
 
         public StartedApp()
@@ -27,8 +28,8 @@ namespace LanvaLix.Tests
             if (Directory.Exists(ContentFolder) && !Directory.Exists(ProgramContent)) Directory.Move(ContentFolder, ProgramContent);
             if (Directory.Exists(ContentFolder)) Directory.Delete(ContentFolder, true);
             if (Directory.Exists(ServerState)) Directory.Delete(ServerState, true);
-            StartServer();
             LanvaLix.Properties.Settings.UserFile = Path.Combine(ServerState, "user.config");   // saved apart from the program's
+            StartServer();
             Started = App.Start();
         }
 
@@ -59,11 +60,8 @@ namespace LanvaLix.Tests
         public void Dispose()
         {
             StopServer();
-            if (Directory.Exists(ProgramContent))
-            {
-                Directory.Delete(ContentFolder, true);
-                Directory.Move(ProgramContent, ContentFolder);
-            }
+            if (Directory.Exists(ContentFolder)) Directory.Delete(ContentFolder, true);
+            if (Directory.Exists(ProgramContent)) Directory.Move(ProgramContent, ContentFolder);
         }
     }
 
