@@ -167,6 +167,7 @@ namespace LanvaLix
             var temp = Path.Combine(VIDEO_TEMP_ROOT, "00CA7FG3");
             try
             {
+                Directory.CreateDirectory(VIDEO_TEMP_ROOT);
                 if (!File.Exists(temp))
                     File.WriteAllBytes(temp, Properties.Resources.ICOMOON_FREE);
                 fnt.AddFontFile(temp);
@@ -262,10 +263,10 @@ namespace LanvaLix
                 LanvaLix.Properties.Settings.Default.WindowLocation = fr.WindowState == FormWindowState.Normal ? fr.Location : fr.RestoreBounds.Location;
                 LanvaLix.Properties.Settings.Default.WindowSize = fr.WindowState == FormWindowState.Normal ? fr.Size : fr.RestoreBounds.Size;
                 LanvaLix.Properties.Settings.Default.WindowState = fr.WindowState.ToString();
-                LanvaLix.Properties.Settings.Default.Version_LastActive = VERSION;
-                LanvaLix.Properties.Settings.Default.NextSyncToDos = Server.NextSyncToDos;
-                LanvaLix.Properties.Settings.Default.Save();
             }
+            LanvaLix.Properties.Settings.Default.Version_LastActive = VERSION;
+            LanvaLix.Properties.Settings.Default.NextSyncToDos = Server.NextSyncToDos;
+            LanvaLix.Properties.Settings.Default.Save();
         }
 
         public static void gotoForm(Type t)
@@ -715,11 +716,12 @@ namespace LanvaLix
 
         public static void downloadMediaContent()
         {
-            App.MediaDownload.isRunning = App.MediaDownload.doCancel = false;
+            App.MediaDownload.doCancel = false;
+            App.MediaDownload.isRunning = true;
             App.MediaDownload.bytesTotal = App.MediaDownload.bytesMissing = 0;
 
             var medialist = listMediaFiles(Theo.ContentSelection, Theo.FSK);
-            if (medialist == null || medialist.Count == 0) return;
+            if (medialist == null || medialist.Count == 0) { App.MediaDownload.isRunning = false; return; }
 
             var selHiRes = Theo.ContentResolution == 1;
             var MediaPath = selHiRes ? MEDIAPATH_HIRES : MEDIAPATH_LORES;
@@ -750,10 +752,12 @@ namespace LanvaLix
             {
                 App.MediaDownload.bytesMissing = 0;
                 App.MediaDownload.pcComplete = 100;
+                App.MediaDownload.isRunning = false;
                 return;
             }
 
             DateTime lastQSStartTime = DateTime.MinValue;
+            var failedFiles = new List<string>();
             App.MediaDownload.isRunning = true;
             while (App.MediaDownload.missingFiles.Count > 0 && !App.MediaDownload.doCancel)
             {
@@ -804,9 +808,10 @@ namespace LanvaLix
                 }
                 catch (Exception)
                 {
-                    App.MediaDownload.missingFiles.Add(curFile);
+                    failedFiles.Add(curFile);
                 }
             }
+            App.MediaDownload.missingFiles.AddRange(failedFiles);
             App.MediaDownload.isRunning = false;
 
             if (App.MediaDownload.missingFiles.Count == 0)
@@ -917,7 +922,7 @@ namespace LanvaLix
             Server.sendPostRequest(SERVER_SCRIPT_PATH + "getSqlite.php", Server.createPostDefault(), 10000);
             string resp = Server.ResponseText.Trim();
 
-            if (!String.IsNullOrEmpty(resp) && Regex.IsMatch(resp, @"DB_\d{8}.{0,16}$") && Path.GetFileNameWithoutExtension(DBFILEPATH).CompareTo(Path.GetFileNameWithoutExtension(resp)) < 0)
+            if (!String.IsNullOrEmpty(resp) && Regex.IsMatch(resp, @"^DB_\d{8}[^/\\]{0,16}$") && Path.GetFileNameWithoutExtension(DBFILEPATH).CompareTo(Path.GetFileNameWithoutExtension(resp)) < 0)
             {
                 string dbfile = Path.Combine(CONTENTPATH, resp);
                 try
@@ -1081,7 +1086,7 @@ namespace LanvaLix
             {
                 var request = WebRequest.Create("http://www.google.com");
                 request.Timeout = timeout;
-                request.GetResponse();
+                request.GetResponse().Close();
                 isINConnected_last_OK = DateTime.Now.Ticks;
                 isINConnected_last_response_ms = (long)(DateTime.Now - checking).TotalMilliseconds;
                 return true;
@@ -1192,8 +1197,8 @@ namespace LanvaLix
             string postdata = "";
             postdata = "code=" + Theo.ActivationCode;
             postdata += "&client=" + VERSION + "/" + DeviceOSID;
-            postdata += "&exMessage=" + e.Message;
-            postdata += "&exStack=" + e.StackTrace;
+            postdata += "&exMessage=" + Uri.EscapeDataString(e.Message);
+            postdata += "&exStack=" + Uri.EscapeDataString(e.StackTrace ?? "");
             Server.sendPostRequest(SERVER_CRASHLOG_RECEIVER, postdata, 10000);
 
             postdata = "code=" + Theo.ActivationCode;

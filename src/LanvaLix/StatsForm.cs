@@ -83,7 +83,8 @@ public class StatsForm : ValbetiaBaseForm
     void updateCharts()
       {
         for (int i=1; i<=8; i++)
-          {Bar[i].Image = createBarChart(Bar[i].Size,i);
+          {Bar[i].Image?.Dispose();
+           Bar[i].Image = createBarChart(Bar[i].Size,i);
            Bar[i].Visible =  Bar[i].Image != null;
            int qc = Stats[i,0];                       // total question count
            Tot[i].Text = $"{qc} Fragen";              // ... and label with question count
@@ -172,7 +173,7 @@ public class StatsForm : ValbetiaBaseForm
                                          : Color.LightBlue;  
         // Drawn straight onto the panel without painting, so the frame lasts until the panel is
         // invalidated on leave or on entering another panel.
-        p.CreateGraphics().DrawRectangle(new Pen(col,4),p.ClientRectangle);
+        using (var gr = p.CreateGraphics()) using (var pen = new Pen(col,4)) gr.DrawRectangle(pen,p.ClientRectangle);
         
         // new panel active) 
         if (ActivePanel != null && p != ActivePanel)

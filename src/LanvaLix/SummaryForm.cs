@@ -415,6 +415,7 @@ namespace LanvaLix
 
 	  } // if >1 ...
 
+			burin.Dispose();
 			ErrorChart.Image = bmp;
 			ErrorChart.Visible = true;
 	}

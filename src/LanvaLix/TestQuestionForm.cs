@@ -462,20 +462,21 @@ namespace LanvaLix
 
 			if (QS[qnr].qType == QuestionType.Video) {
 				var vMark = Properties.Resources.videoMark;
-				var loc = new Point(e.ClipRectangle.Width - vMark.Width - 3, e.ClipRectangle.Height - vMark.Height - 3);
+				var loc = new Point(B.ClientRectangle.Width - vMark.Width - 3, B.ClientRectangle.Height - vMark.Height - 3);
 				g.DrawImageUnscaled(vMark, loc);
 			}
 			if (QS[qnr].isMarked) {
 				var yMark = Properties.Resources.yellowMark;
-				var loc = new Point(e.ClipRectangle.Width - yMark.Width - B.FlatAppearance.BorderSize, B.FlatAppearance.BorderSize);
+				var loc = new Point(B.ClientRectangle.Width - yMark.Width - B.FlatAppearance.BorderSize, B.FlatAppearance.BorderSize);
 				g.DrawImageUnscaled(yMark, loc);
 			}
 
 			// The current question, or a focused button, gets a 4 px black frame.
 			if (qnr == QS.Position || B.Focused) {
-				var r = e.ClipRectangle;
+				var r = B.ClientRectangle;
 				r.Inflate(-1, -1);
-				g.DrawRectangle(new Pen(Color.Black,4f), r);
+				using (var pen = new Pen(Color.Black,4f))
+					g.DrawRectangle(pen, r);
 		}	}
 
 		/// <summary>
@@ -578,8 +579,8 @@ namespace LanvaLix
 				if (l2rLanguage || !App.hasArabicChars(Q.explainText)) {
 					ExplainText.Rtf = App.convertToRTF(Q.explainText, ExplainText.Font, ExplainText.ForeColor);
 				} else {
-					var pst = new Font("Microsoft Sans Serif", ExplainText.Font.Size);
-					ExplainText.Rtf = App.convertToPlainRTF(Q.explainText, pst, ExplainText.ForeColor);
+					using (var pst = new Font("Microsoft Sans Serif", ExplainText.Font.Size))
+						ExplainText.Rtf = App.convertToPlainRTF(Q.explainText, pst, ExplainText.ForeColor);
 				}
 			} catch(ArgumentException) {
 				ExplainText.Text = App.stripHtmlFromText(Q.explainText);
@@ -719,7 +720,7 @@ namespace LanvaLix
 		{
 			if (Q.isEvaluated) return;
 			string symb = ((Button)sender).Text;
-			TextBox input = (NumInput == 1)? NumInput1 : NumInput2;
+			TextBox input = (NumInput == 1 || Q.answerInput.Length < 2)? NumInput1 : NumInput2;
 			int actInputLength = input.Text.Length;
 			int maxInputLength = input.MaxLength;
 
@@ -759,7 +760,7 @@ namespace LanvaLix
 
 		private void NumInput2_TextChanged(object sender, EventArgs e)
 		{
-			if (!Q.isEvaluated) {
+			if (!Q.isEvaluated && Q.answerInput.Length > 1) {
 				Q.answerInput[1] = ((TextBox)sender).Text;
 				updateButtonControls();
 		}	}

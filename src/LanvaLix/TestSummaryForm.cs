@@ -232,9 +232,9 @@ namespace LanvaLix
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            if (disposing)
             {
-                components.Dispose();
+                components?.Dispose();
                 // TableFont is created by this form rather than the designer, so it is released
                 // here alongside the components.
                 TableFont.Dispose();

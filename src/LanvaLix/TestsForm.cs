@@ -106,7 +106,9 @@ namespace LanvaLix {
                         TestInfos[i].TimestampLbl.ForeColor = SystemColors.ControlText;
                     }
                     // shift each testinfo control by 10 pix to provide a more distinctive separation between expired and active testinfos
-                    TestInfos[i++].Top += move;
+                    // (Tag holds the shift of the previous call, which is taken back first)
+                    TestInfos[i].Top += move - (TestInfos[i].Tag as int? ?? 0);
+                    TestInfos[i++].Tag = move;
                 }
             }
         }

@@ -199,9 +199,9 @@ namespace LanvaLix
 		{
 			var panel = sender as Panel;
 			if (panel.Tag.ToString() == "ON")
-				panel.CreateGraphics().DrawRectangle(new Pen(Color.Orange, 4), panel.ClientRectangle);
+				using (var g = panel.CreateGraphics()) using (var pen = new Pen(Color.Orange, 4)) g.DrawRectangle(pen, panel.ClientRectangle);
 			else if (panel.Tag.ToString() == "ZERO")
-				panel.CreateGraphics().DrawRectangle(new Pen(Color.LightBlue, 4), panel.ClientRectangle);
+				using (var g = panel.CreateGraphics()) using (var pen = new Pen(Color.LightBlue, 4)) g.DrawRectangle(pen, panel.ClientRectangle);
 		}
 
 		private void TxPanel_Leave(object sender, EventArgs e)
@@ -222,7 +222,7 @@ namespace LanvaLix
 				// Refresh paints the new background first; otherwise it would cover the orange
 				// frame drawn next.
 				panel.Refresh();
-				panel.CreateGraphics().DrawRectangle(new Pen(Color.Orange, 4), panel.ClientRectangle);
+				using (var g = panel.CreateGraphics()) using (var pen = new Pen(Color.Orange, 4)) g.DrawRectangle(pen, panel.ClientRectangle);
 			}
 		}
 

@@ -163,7 +163,15 @@ namespace LanvaLix
 						WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal
 					});
 				}
-				catch (Exception) { }
+				catch (Exception)
+				{
+					App.showErrMessage(
+						"Das De-Installationsprogramm " + UninstallApp + " konnte nicht gestartet werden." +
+						"\nUm Valbetia manuell zu deinstallieren, lösche das Verzeichnis:" +
+						"\n    " + Directory,
+						"De-Installation nicht abgeschlossen"
+					);
+				}
 			}
 		}
 		private void LogoPanel_Click(object sender, EventArgs e)

@@ -104,10 +104,11 @@ namespace TheoCore
             {
                 // The acceptance date is stored globally on Theo rather than per class, so one
                 // match applies to every class.
-                var match = Regex.Match(Theo.GZGServerLog, @"@:(20\d{6}-\d{4,6})");
+                var match = Regex.Match(Theo.GZGServerLog, @"@:(20\d{6})-(\d{4,6})");
                 if (match.Success)
                 {
-                    Theo.GZGAcceptDate = DateTime.ParseExact(match.Groups[1].Value, "yyyyMMdd-HHmmss", System.Globalization.CultureInfo.InvariantCulture);
+                    // A time of four or five digits has lost its leading zeros.
+                    Theo.GZGAcceptDate = DateTime.ParseExact(match.Groups[1].Value + match.Groups[2].Value.PadLeft(6, '0'), "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
 

@@ -179,10 +179,9 @@ namespace TheoCore
         {
             if (in1.rankInServerUnit() != in2.rankInServerUnit()) return in1.rankInServerUnit() < in2.rankInServerUnit() ? -1 : +1;
 
-            // When both nodes are below 100 %, only the last answer time decides, so older ones
-            // come first; this returns +1 even for equal times, which makes the comparison
-            // non-symmetric for ties.
-            if (in1.pctComplete < 1 && in2.pctComplete < 1) return in1.lastAnswerTime < in2.lastAnswerTime ? -1 : +1;
+            // When both nodes are below 100 %, the last answer time decides, so older ones come
+            // first; equal times keep the index order.
+            if (in1.pctComplete < 1 && in2.pctComplete < 1) return in1.lastAnswerTime != in2.lastAnswerTime ? (in1.lastAnswerTime < in2.lastAnswerTime ? -1 : +1) : in1.IDX.CompareTo(in2.IDX);
             else if (in1.pctComplete != in2.pctComplete) return in1.pctComplete < in2.pctComplete ? -1 : +1;
 
             if (in1.cntLastWrong != in2.cntLastWrong) return in1.cntLastWrong < in2.cntLastWrong ? +1 : -1;

@@ -191,7 +191,7 @@ namespace TheoCore
                 VarVideoID[0] = videoID;                
                 
                 // The increment sits after CR.Read(), so v only grows while rows remain; fewer
-                // rows than variantCount leave the later slots null.
+                // rows than variantCount leave the later slots null, which read as variant 0.
                 while (CR.Read() && ++v < variantCount)
                 {
                     // Each variant is decrypted with its own seed; using variant 0's seed would
@@ -264,8 +264,7 @@ namespace TheoCore
         public void deserialize(string ser)
         {
             string[] subs = ser.Split(';');
-            // Index 14 (blockedTime) is read below, so a string with exactly 14 fields throws
-            // there.
+            // A string with 14 fields has no blockedTime (index 14); it keeps the one set above.
             if (subs.Length < 14) { return; }
             
             history     = subs[1];
@@ -298,7 +297,7 @@ namespace TheoCore
             int.TryParse(subs[10], out variantCurrent);
             int.TryParse(subs[12], out videoPlayCount);
             videoTaskShown  = subs[13] == "1";
-            blockedTime     = Theo.deserializeDateTime(subs[14]);
+            if (subs.Length > 14) { blockedTime = Theo.deserializeDateTime(subs[14]); }
         }
         
         public void switchLanguage(string language)
@@ -357,7 +356,7 @@ namespace TheoCore
                 {
                     for (int j = 0; j < varAT.Length; j++)
                     {
-                        varAT[j] = VarAText[j][i];
+                        varAT[j] = VarAText[j]?[i];
                     }
                 
                     answerText[i] = getVariantElement(varAT, v);
@@ -377,8 +376,8 @@ namespace TheoCore
             
             // An out-of-range index gives a visible placeholder rather than an exception.
             if (!isValidIndex) { return "? ? ?"; }
-            // An empty variant entry means the variant 0 text applies.
-            if (vText[v] != "") { return vText[v]; }
+            // An empty or missing variant entry means the variant 0 text applies.
+            if (!string.IsNullOrEmpty(vText[v])) { return vText[v]; }
             
             return vText[0];
         }

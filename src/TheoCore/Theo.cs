@@ -388,11 +388,15 @@ namespace TheoCore
         public static string escapeASCII(string txt)
         {
             StringBuilder esc = new StringBuilder(txt.Length * 2);
+            bool code = false;
             foreach (char c in txt)
             {
+                // A digit right after a code is coded too; unescapeASCII would read it into the
+                // code otherwise.
+                code = c != '\\' && (c < 20 || c > '}' || (code && c >= '0' && c <= '9'));
                 if (c == '\\')
                     esc.Append("\\\\");
-                else if (c < 20 || c > '}')
+                else if (code)
                     esc.Append("\\" + Convert.ToInt32(c).ToString());
                 else
                     esc.Append(c);
@@ -429,7 +433,7 @@ namespace TheoCore
                             val = (val * Theo.TT_ExpiryDays) + (c - '0');
                         else
                         {
-                            dest.Append(Char.ConvertFromUtf32(val));
+                            dest.Append((char)val);
                             mode = 0;
                             i--;
                         }
@@ -437,7 +441,7 @@ namespace TheoCore
                 }
             }
             if (mode == 2)
-                dest.Append(Char.ConvertFromUtf32(val));
+                dest.Append((char)val);
 
             return dest.ToString();
         }

@@ -56,7 +56,7 @@ namespace TheoCore
             pctWrong = pctComplete = 0;
 
             for (int i = 0; i < ID.Length && i < 10; i++)
-                if (ID[i] >= '0' && i <= '9')
+                if (ID[i] >= '0' && ID[i] <= '9')
                     shuffleSeed = shuffleSeed * 10 + ((int)ID[i] - (int)'0');
         }
         public string serialize()
@@ -151,7 +151,7 @@ namespace TheoCore
         {
             if (Theo.ServerUnit.Contains(ID))
             {
-                Theo.ServerUnit = Theo.ServerUnit.Replace(ID, "").Replace("  ", " ").Trim();
+                Theo.ServerUnit = (" " + Theo.ServerUnit + " ").Replace(" " + ID + " ", " ").Replace("  ", " ").Trim();
                 return true;
             }
             else

@@ -34,6 +34,12 @@ namespace LanvaLix.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        /// <summary>A click on a control that has no PerformClick, as the mouse gives it.</summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
         // A message box draws its text itself, so its string fields are read as well.
         static IEnumerable<string> TextsOf(Form f)
         {

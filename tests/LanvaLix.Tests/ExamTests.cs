@@ -39,6 +39,27 @@ namespace LanvaLix.Tests
         }
 
         [Fact]
+        public void The_keypad_writes_into_the_fields_that_the_question_has()
+        {
+            Theo.QS = Theo.Index.createDebugUnit("1.2.02-001 2.2.01-001");
+            Theo.QS.Type = QSetType.Test;
+            App.CurrentQSType = "P";
+            using (var form = new TestQuestionForm())
+            {
+                form.Show();
+                Dialogs.Find<Button>(form, "WeiterBtn").PerformClick();
+                Dialogs.Click(Dialogs.Find<TextBox>(form, "NumInput2"));
+                Dialogs.Find<Button>(form, "NumBtn1").PerformClick();
+                Assert.Equal("1", Theo.QS[1].answerInput[1]);
+
+                Dialogs.Find<Button>(form, "TabG").PerformClick();     // back to the question with one field
+                Dialogs.Find<Button>(form, "NumBtn5").PerformClick();
+                Assert.Equal("5", Theo.QS[0].answerInput[0]);
+                Assert.Equal("1", Theo.QS[1].answerInput[1]);
+            }
+        }
+
+        [Fact]
         public void Past_exams_lists_five_of_the_chosen_class_newest_first_and_marks_expired_ones()
         {
             Theo.TestHistory = null;
@@ -53,6 +74,8 @@ namespace LanvaLix.Tests
             other.FSK = "A";
             Theo.archiveTest(other);
             Theo.FSKSelection = "B";
+            string[] classes = Theo.FSK;
+            Theo.FSK = new[] { "B", "A" };
 
             using (var form = new TestsForm())
             {
@@ -63,7 +86,14 @@ namespace LanvaLix.Tests
                 Assert.All(infos, t => Assert.Equal("B", t.QS.FSK));
                 Assert.EndsWith("abgelaufen ---", infos[4].TimestampLbl.Text);
                 Assert.DoesNotContain("abgelaufen", infos[3].TimestampLbl.Text);
+
+                var tops = infos.Select(t => t.Top).ToList();
+                Dialogs.Click(Dialogs.Find<FSKButton>(form, "FskButton"));    // class A and back to B
+                Dialogs.Click(Dialogs.Find<FSKButton>(form, "FskButton"));
+                Assert.Equal("B", Theo.FSKSelection);
+                Assert.Equal(tops, infos.Select(t => t.Top));
             }
+            Theo.FSK = classes;
         }
     }
 }

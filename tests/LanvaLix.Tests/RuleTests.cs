@@ -44,6 +44,7 @@ namespace LanvaLix.Tests
             string text = "Jörg Müller\\ \u20AC;\n{Ende}";
             Assert.Equal("J\\246rg", Theo.escapeASCII("Jörg"));
             Assert.Equal(text, Theo.unescapeASCII(Theo.escapeASCII(text)));
+            Assert.Equal("Zoë2 \U0001F600", Theo.unescapeASCII(Theo.escapeASCII("Zoë2 \U0001F600")));   // digit after a code, emoji
 
             string plain = Theo.escapeASCII(text) + "\nzweite Zeile";
             string coded = Theo.encrypt(plain);
@@ -91,6 +92,20 @@ namespace LanvaLix.Tests
             Assert.Equal(new[] { "1.1.01-001", "2.2.01-001", "1.2.02-001" }, Enumerable.Range(0, 3).Select(i => copy[i].ID));
             Assert.Equal(qs[0].isChecked, copy[0].isChecked);
             Assert.Equal("5", copy[2].answerInput[0]);
+
+            // question lines of 14 fields, without the blocking time
+            string shorter = string.Join("\n", qs.serialize().Split('\n').Select(l => l.Split(';').Length == 15 ? l.Substring(0, l.LastIndexOf(';')) : l));
+            Assert.True(new QuestionSet().deserialize(shorter, Theo.Index));
+        }
+
+        [Fact]
+        public void A_question_with_fewer_variant_rows_than_its_count_shows_the_first_variant()
+        {
+            IndexNode node = Theo.Index["1.1.01-001"];
+            var twoVariants = new IndexNode(node.ID, "G", node.errPoints, 2, node.qType, false) { cntTotal = 1 };   // asks for variant 1
+            Question q = new Question(twoVariants);
+            Assert.Equal(new Question(node).questionText, q.questionText);
+            Assert.DoesNotContain(null, q.answerText);
         }
 
         [Fact]

@@ -11,6 +11,7 @@ namespace LanvaLix.Tests
     {
         readonly IndexMap savedIndex = Theo.Index;
         readonly DateTime savedAccept = Theo.GZGAcceptDate;
+        readonly string savedLog = Theo.GZGServerLog;
 
         public StatusTests(StartedApp app)
         {
@@ -23,6 +24,7 @@ namespace LanvaLix.Tests
         {
             Theo.Index = savedIndex;
             Theo.GZGAcceptDate = savedAccept;
+            Theo.GZGServerLog = savedLog;
             Theo.TestHistory = null;
         }
 
@@ -36,6 +38,14 @@ namespace LanvaLix.Tests
             Assert.False(gzg.RequirementsComplete);
             Assert.Equal("Beginne mit \"Alle Fragen zu Kl. B lernen\"", gzg.Suggestion);
             Assert.Contains("Du musst noch <b>5 Probeprüfungen in Folge</b> bestehen.", gzg.Requirements);
+        }
+
+        [Fact]
+        public void An_acceptance_stamp_without_the_leading_zero_of_its_hour_is_read()
+        {
+            Theo.GZGServerLog = "B:20261201-093015:20261201:20270601|@:20261201-93015";
+            new GZG("B");
+            Assert.Equal(new DateTime(2026, 12, 1, 9, 30, 15), Theo.GZGAcceptDate);
         }
 
         [Fact]
