@@ -138,7 +138,7 @@ namespace TheoCore
             }
             // Mock exams still needed out of five. This goes negative above five passes, so the
             // checks below test for > 0 and == 1.
-            int failures = 5 - TestsPassed;
+            int testsToGo = Theo.TT_RequiredPasses - TestsPassed;
 
             
             Stats = Theo.Index.computeStats(Theo.addGrundstoff(FSK));
@@ -158,7 +158,7 @@ namespace TheoCore
             // Example: n=100, p=90, b=10 gives 90 + 6.67 = 96.67.
             RawCompletion = (33.333333 * o + 50 * g + 66.666667 * b + 100 * p) / n;
 
-            RequirementsComplete = RawCompletion >= target && !(TestsPassed < 5);
+            RequirementsComplete = RawCompletion >= target && TestsPassed >= Theo.TT_RequiredPasses;
 
 
             int ticksToGo = 0;
@@ -172,7 +172,7 @@ namespace TheoCore
             }
             // Converts answers into learning units of about 30, rounded to nearest: 44 gives 1, 45
             // gives 2.
-            int machinenlernen = (ticksToGo + 15) / 30;
+            int unitsToGo = (ticksToGo + Theo.QSetStdSize / 2) / Theo.QSetStdSize;
 
             // Fewer than 30 questions are still below the top level.
             LastMile = State != GZGState.Active && n - p < 30;
@@ -182,8 +182,8 @@ namespace TheoCore
                 // Up to 95 points come from learning and up to 5 from passed exams. Example: raw
                 // 40, target 100, 5 passes gives 38 + 2.5 = 40.5.
                 Completion = Math.Min(95, RawCompletion / target * 95);
-                if (RawCompletion < 80)  Completion += RawCompletion / 80 * Math.Min(TestsPassed, 5);
-                else Completion += Math.Min(TestsPassed, 5);
+                if (RawCompletion < Theo.TT_GZGThreshold)  Completion += RawCompletion / Theo.TT_GZGThreshold * Math.Min(TestsPassed, Theo.TT_RequiredPasses);
+                else Completion += Math.Min(TestsPassed, Theo.TT_RequiredPasses);
                 // Math.Round rounds halves to even, so 40.5 shows as 40. From 95 upward one
                 // decimal is kept.
                 Completion = Math.Round(Completion, Completion < 95 ? 0 : 1);
@@ -228,18 +228,18 @@ namespace TheoCore
                     Suggestion = null;
                     if (!RequirementsComplete)
                     {
-                        string moep = "";
+                        string answersAdvice = "";
                         // Answers are mentioned only if no exams are missing or the answers
                         // clearly outweigh the exams. This uses a looser factor of 5 here than the
                         // 10 used for the None state.
-                        if (failures == 0 || ticksToGo > 5 * failures) moep = (ticksToGo < 10 ? "wenigen" : "ca. " + ticksToGo) + " richtigen Beantwortungen";
+                        if (testsToGo == 0 || ticksToGo > 5 * testsToGo) answersAdvice = (ticksToGo < 10 ? "wenigen" : "ca. " + ticksToGo) + " richtigen Beantwortungen";
 
-                        string zs1 = (failures > 1 ? "en in Folge" : "");
-                        string haha = (failures > 0 ? failures + " bestandenen Probeprüfung" + zs1 : "");
+                        string plural = (testsToGo > 1 ? "en in Folge" : "");
+                        string testsAdvice = (testsToGo > 0 ? testsToGo + " bestandenen Probeprüfung" + plural : "");
 
-                        string yuk = (moep != "" && haha != "" ? " und " : "");
+                        string joiner = (answersAdvice != "" && testsAdvice != "" ? " und " : "");
 
-                        Suggestion = "Erneuere deine GZG mit " + moep + yuk + haha + ".";
+                        Suggestion = "Erneuere deine GZG mit " + answersAdvice + joiner + testsAdvice + ".";
                         leftHand = SymHandR;
                         rightHand = SymHandL;
                     }
@@ -269,29 +269,29 @@ namespace TheoCore
                         Suggestion = "Gehe online und warte auf Bestätigung deiner GZG.";
                         leftHand = rightHand = SymWarning;
                     }
-                    else if (Completion >= 80)
+                    else if (Completion >= Theo.TT_GZGThreshold)
                     {
-                        string moep = "";
-                        if (failures == 0 || ticksToGo > 10 * failures)
+                        string answersAdvice = "";
+                        if (testsToGo == 0 || ticksToGo > 10 * testsToGo)
                         {
                             // Beyond one learning unit, advice is given in units; otherwise in
                             // single answers.
-                            if (machinenlernen > 1)
+                            if (unitsToGo > 1)
                             {
-                                moep = string.Format( "{0} Lerneinheiten zu machen", machinenlernen);
+                                answersAdvice = string.Format( "{0} Lerneinheiten zu machen", unitsToGo);
                             }
                             else
                             {
-                                moep = (ticksToGo < 10 ? "wenige" : "ca. " + ticksToGo) + " Fragen richtig zu beantworten";
+                                answersAdvice = (ticksToGo < 10 ? "wenige" : "ca. " + ticksToGo) + " Fragen richtig zu beantworten";
                             }
                         }
 
-                        string zs1 = (failures > 1 ? "en in Folge" : "");
-                        string haha = (failures > 0 ? string.Format("{0} Probeprüfung{1} zu bestehen", failures, zs1) : "");
+                        string plural = (testsToGo > 1 ? "en in Folge" : "");
+                        string testsAdvice = (testsToGo > 0 ? string.Format("{0} Probeprüfung{1} zu bestehen", testsToGo, plural) : "");
 
-                        string yuk = (moep != "" && haha != "" ? " und " : "");
+                        string joiner = (answersAdvice != "" && testsAdvice != "" ? " und " : "");
 
-                        Suggestion = "Du brauchst nur noch " + moep + yuk + haha + ".";
+                        Suggestion = "Du brauchst nur noch " + answersAdvice + joiner + testsAdvice + ".";
 
                         leftHand = rightHand = SymHappy;
                     }
@@ -367,8 +367,8 @@ namespace TheoCore
                     // Requirement lines mirror the Suggestion logic: learning first, then the
                     // missing number of exams in a row.
                     if (RawCompletion < target) Requirements.Add("Der Lernstatus muss wieder zu 95% dunkelgrün sein.");
-                    if (failures == 1) Requirements.Add("Du musst wieder <b>1 Probeprüfung</b> bestehen.");
-                    else if (failures > 1) Requirements.Add("Du musst wieder <b>" + failures + " Probeprüfungen in Folge</b> bestehen.");
+                    if (testsToGo == 1) Requirements.Add("Du musst wieder <b>1 Probeprüfung</b> bestehen.");
+                    else if (testsToGo > 1) Requirements.Add("Du musst wieder <b>" + testsToGo + " Probeprüfungen in Folge</b> bestehen.");
                     break;
 
                 default:
@@ -376,8 +376,8 @@ namespace TheoCore
 
                     Requirements.Add("<b>Noch nicht prüfungsreif für FS-Klasse " + FSK + "!</b>");
                     if (RawCompletion < target) Requirements.Add("Alle Balken im Lernstatus müssen dunkelgrün und prüfungsreif sein.");
-                    if (failures == 1) Requirements.Add("Du musst noch <b>1 Probeprüfung</b> bestehen.");
-                    else if (failures > 1) Requirements.Add("Du musst noch <b>" + failures + " Probeprüfungen in Folge</b> bestehen.");
+                    if (testsToGo == 1) Requirements.Add("Du musst noch <b>1 Probeprüfung</b> bestehen.");
+                    else if (testsToGo > 1) Requirements.Add("Du musst noch <b>" + testsToGo + " Probeprüfungen in Folge</b> bestehen.");
                     break;
             }
         }
