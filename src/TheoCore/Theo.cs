@@ -156,7 +156,7 @@ namespace TheoCore
         }
         public static string serialize()
         {
-            StringBuilder sb = new StringBuilder(Max_Offline_Questions);
+            StringBuilder sb = new StringBuilder(1000);
             sb.Append(TheoCoreVersion + ";" + serializeDateTime(DateTime.Now) + "\n");  // always on top for subsequent change detection
 
             string ser_FSK = (Theo.FSK != null ? string.Join("|", Theo.FSK) : "");
@@ -366,7 +366,7 @@ namespace TheoCore
 
         public static int getMaxErrPoints(string FSK, bool FSExtension)
         {
-            int maxErrPoints = Theo.TT_ExpiryDays;
+            int maxErrPoints = 10;
             if (FSK.ToUpper() == "MOFA")
                 maxErrPoints = 7;
             else if (FSExtension)
@@ -430,7 +430,7 @@ namespace TheoCore
                         break;
                     case 2:
                         if (c >= '0' && c <= '9')
-                            val = (val * Theo.TT_ExpiryDays) + (c - '0');
+                            val = (val * 10) + (c - '0');
                         else
                         {
                             dest.Append((char)val);
@@ -497,7 +497,7 @@ namespace TheoCore
             for (int i = 0; i < len; i++)
             {
                 long c = (decMsg[i] - 0x20 + 95 - (((long)(i + len) * seed) % 95)) % 95 + 0x20;
-                decMsg[i] = (char)((c != '~') ? c : Theo.TT_ExpiryDays);
+                decMsg[i] = (char)((c != '~') ? c : '\n');
             }
 
             return decMsg.ToString();

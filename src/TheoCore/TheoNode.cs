@@ -57,7 +57,7 @@ namespace TheoCore
 
             for (int i = 0; i < ID.Length && i < 10; i++)
                 if (ID[i] >= '0' && ID[i] <= '9')
-                    shuffleSeed = shuffleSeed * 10 + ((int)ID[i] - (int)'0');
+                    shuffleSeed = shuffleSeed * 10 + (ID[i] - '0');
         }
         public string serialize()
         {
@@ -103,8 +103,8 @@ namespace TheoCore
 
             cntTotal++;
 
-            pctComplete = (float)cntLastRight / (float)target;
-            pctWrong = (float)cntWrong / (float)cntTotal;
+            pctComplete = (float)cntLastRight / target;
+            pctWrong = (float)cntWrong / cntTotal;
             this.lastAnswerTime = DateTime.Now;
         }
         public bool matchesFSK(string[] FSK)

@@ -56,12 +56,12 @@ namespace TheoCore
             language = language.ToUpper().Replace("Ü", "U");
             Byte[] bytesIdKey = Encoding.ASCII.GetBytes(language + VARIANT + ID);
 
-            int test = 1;
+            int seedKey = 1;
             for (int i = 0; i < bytesIdKey.Length; i++)
             {
-                test = (test * bytesIdKey[i]) % KEYMOD;
+                seedKey = (seedKey * bytesIdKey[i]) % KEYMOD;
             }
-            return test;
+            return seedKey;
         }
         public static string getEncryptedString(SQLiteDataReader r, string field, int seedKey)
         {
@@ -75,9 +75,9 @@ namespace TheoCore
                 return "";
 
             byte key = (byte)((seedKey + len) % 256);
-            for (ord=0;ord<len;ord++)
+            for (int i = 0; i < len; i++)
             {
-                buffer[ord] ^= key;
+                buffer[i] ^= key;
                 key += KEYSHIFT;
             }
 
@@ -113,7 +113,6 @@ namespace TheoCore
                 catch (InvalidCastException)
                 {
                     txt = r.GetString(ord);
-                    txt = txt.ToString();
                 }
             }
             return txt;
