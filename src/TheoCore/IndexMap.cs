@@ -53,9 +53,9 @@ namespace TheoCore
                 int Variante = Math.Max(TheoSQLITE.getInt(r, "Variante"), 0) + 1;
                 String FilmNr = TheoSQLITE.getString(r, "FilmNr");
                 String BildNr = TheoSQLITE.getString(r, "BildNr");
-                String populationalFrequency = TheoSQLITE.getFloatString(r, "Wert1");
+                String Wert1 = TheoSQLITE.getFloatString(r, "Wert1");
 
-                QuestionType qType=IndexNode.getType(FilmNr, BildNr, populationalFrequency);
+                QuestionType qType=IndexNode.getType(FilmNr, BildNr, Wert1);
 
                 // Rows arrive sorted by KatalogNr and then Variante descending, so only the first
                 // row per catalogue number becomes a node, i.e. the one with the highest variant;
@@ -77,7 +77,6 @@ namespace TheoCore
                 // node.
                 if (ContainsKey(kv.Key)) this[kv.Key] = kv.Value;
             }
-            oldIndex = null;
         }
 
         /** speichert den Index mit aktueller Historie in einem String, aus dem er wiederaufbaubar ist
@@ -88,7 +87,7 @@ namespace TheoCore
             StringBuilder sb = new StringBuilder(Count * 30);
             // The first line is a header with a format tag and the save time; deserialize skips it
             // by starting at index 1.
-            sb.Append("2.4.2;" + Theo.serializeDateTime(DateTime.Now) + "\n");
+            sb.Append(Theo.TheoCoreVersion + ";" + Theo.serializeDateTime(DateTime.Now) + "\n");
             foreach (KeyValuePair<String, IndexNode> kv in this) {
                 sb.Append(kv.Value.serialize() + "\n");
             }
@@ -259,10 +258,10 @@ namespace TheoCore
             IndexNode[] window = createSubset(FSKlist, 0, int.MaxValue);
             Array.Sort<IndexNode>(window, sort_LastMile);
             int len = 0;
-            while (len < 30 && len < window.Length && (window[len].pctComplete < 1 || Theo.ServerUnit.Contains(window[len].ID))) len++;
+            while (len < Theo.QSetStdSize && len < window.Length && (window[len].pctComplete < 1 || Theo.ServerUnit.Contains(window[len].ID))) len++;
             // If the sort puts a mastered node first, the unit still gets up to 30 questions
             // instead of none.
-            if (len == 0) len = Math.Min(30, window.Length);
+            if (len == 0) len = Math.Min(Theo.QSetStdSize, window.Length);
 
             Question[] Unit = new Question[len];
             for (int u = 0; u < len; u++) {
@@ -312,34 +311,34 @@ namespace TheoCore
             // old system: reimplement questioner logic
             bool fullTest = !Erweiterung;
 
-            // minNew and minRand are question counts; maxNew and maxRand are the error-point
+            // sizeNew and sizeRand are question counts; pointsNew and pointsRand are the error-point
             // totals aimed for in each part. Example default: 10 questions at 33 points gives a
             // target ratio of 3.3 points per question.
-            int minNew = !Erweiterung ? 20 : 10;
-            int maxNew = fullTest ? 77 : 39;
+            int sizeNew = !Erweiterung ? 20 : 10;
+            int pointsNew = fullTest ? 77 : 39;
 
-            int minRand, maxRand;
+            int sizeRand, pointsRand;
             switch (FSK) {
                 case "MOFA":
-                    minRand = 5; maxRand = 15; minNew = 15; maxNew = 54;
+                    sizeRand = 5; pointsRand = 15; sizeNew = 15; pointsNew = 54;
                     break;
                 case "C":
-                    minRand = 27; maxRand = 89;
+                    sizeRand = 27; pointsRand = 89;
                     break;
                 case "C1":
-                    minRand = 20; maxRand = 66;
+                    sizeRand = 20; pointsRand = 66;
                     break;
                 case "CE":
-                    minRand = 20; maxRand = 66;
+                    sizeRand = 20; pointsRand = 66;
                     break;
                 case "D":
-                    minRand = 30; maxRand = 99;
+                    sizeRand = 30; pointsRand = 99;
                     break;
                 case "D1":
-                    minRand = 25; maxRand = 82;
+                    sizeRand = 25; pointsRand = 82;
                     break;
                 default:
-                    minRand = 10; maxRand = 33;
+                    sizeRand = 10; pointsRand = 33;
                     break;
             }
 
@@ -359,33 +358,33 @@ namespace TheoCore
 
             // split pool into node sets for new/old topics
             IndexNode[] newQPool = new IndexNode[newCount];
-            int cntNew2 = 0;
+            int filledNew = 0;
             // Each pass takes at most one question per rising topic digit, interleaving topics; in
             // full mode a pass also stops early when a later question in the sorted order has more
             // progress than the last one taken.
-            while (cntNew2 < newCount) {
+            while (filledNew < newCount) {
                 bool firstTime = true;
                 for (int i = 0; i < window.Length; i++) {
                     if (window[i] != null && window[i].ID[0] == '1') {
-                        if (firstTime || window[i].ID[2] > newQPool[cntNew2 - 1].ID[2]) {
-                            newQPool[cntNew2++] = window[i];
+                        if (firstTime || window[i].ID[2] > newQPool[filledNew - 1].ID[2]) {
+                            newQPool[filledNew++] = window[i];
                             window[i] = null;
                             firstTime = false;
-                        } else if (window[i].pctComplete > newQPool[cntNew2-1].pctComplete && !isTestMode) break;
+                        } else if (window[i].pctComplete > newQPool[filledNew-1].pctComplete && !isTestMode) break;
                     }
                 }
             }
-            int cntOld2 = 0;
+            int filledOld = 0;
             IndexNode[] oldQPool = new IndexNode[oldCount];
-            while (cntOld2 < oldCount) {
+            while (filledOld < oldCount) {
                 bool firstTime = true;
                 for (int i = 0; i < window.Length; i++) {
                     if (window[i] != null && window[i].ID[0] == '2') {
-                        if (firstTime || window[i].ID[2] > oldQPool[cntOld2 - 1].ID[2]) {
-                            oldQPool[cntOld2++] = window[i];
+                        if (firstTime || window[i].ID[2] > oldQPool[filledOld - 1].ID[2]) {
+                            oldQPool[filledOld++] = window[i];
                             window[i] = null;
                             firstTime = false;
-                        } else if (window[i].pctComplete > oldQPool[cntOld2 - 1].pctComplete && !isTestMode) break;
+                        } else if (window[i].pctComplete > oldQPool[filledOld - 1].pctComplete && !isTestMode) break;
                     }
                 }
             }
@@ -393,50 +392,50 @@ namespace TheoCore
             // clear memory
             window = null;
 
-            List<IndexNode> newQSet = new List<IndexNode>(minNew);
-            double ratioNew = (double)maxNew / (double)minNew;
-            int boilOverNew = 0;
+            List<IndexNode> newQSet = new List<IndexNode>(sizeNew);
+            double ratioNew = (double)pointsNew / sizeNew;
+            int pickedPointsNew = 0;
             int[] topCnt = new int[10];
-            // Each try adds at most one question, so a part may end with fewer than minNew
+            // Each try adds at most one question, so a part may end with fewer than sizeNew
             // questions when the pool runs out.
-            for (int tries1 = 0; tries1 < minNew; tries1++) {
+            for (int tries = 0; tries < sizeNew; tries++) {
                 // Current average of error points per question, used to steer each pick towards
                 // the target ratio.
-                double ratioActual = newQSet.Count > 0 ? (double)boilOverNew / (double)newQSet.Count : 0;
+                double ratioActual = newQSet.Count > 0 ? (double)pickedPointsNew / newQSet.Count : 0;
                 for (int i = 0; i < newQPool.Length; i++) {
                     IndexNode idx = newQPool[i];
                     int iTopic = idx.ID[2] - '0';
 
                     // Videos are left to the booster step; blocked questions and duplicates are
                     // skipped, and one topic may hold at most half the questions, at least 5.
-                    if (idx.qType != QuestionType.Video && idx.blockedSecs() < 30 && !newQSet.Contains(idx) && topCnt[iTopic] < Math.Max(minNew / 2, 5)) {
+                    if (idx.qType != QuestionType.Video && idx.blockedSecs() < 30 && !newQSet.Contains(idx) && topCnt[iTopic] < Math.Max(sizeNew / 2, 5)) {
                         if (newQSet.Count == 0
-                            || (newQSet.Count == minNew - 1 && idx.errPoints == maxNew - boilOverNew)
-                            || (newQSet.Count < minNew - 1 && ((ratioActual >= ratioNew && idx.errPoints <= ratioNew) || (ratioActual <= ratioNew && idx.errPoints >= ratioNew)))
+                            || (newQSet.Count == sizeNew - 1 && idx.errPoints == pointsNew - pickedPointsNew)
+                            || (newQSet.Count < sizeNew - 1 && ((ratioActual >= ratioNew && idx.errPoints <= ratioNew) || (ratioActual <= ratioNew && idx.errPoints >= ratioNew)))
                         ) {
-                            newQSet.Add(idx); boilOverNew += idx.errPoints; topCnt[iTopic]++;
+                            newQSet.Add(idx); pickedPointsNew += idx.errPoints; topCnt[iTopic]++;
                             break;
                         }
                     }
                 }
             }
 
-            List<IndexNode> oldQSet = new List<IndexNode>(minRand);
-            double ratioOld = (double)maxRand / (double)minRand;
-            int boilOverOld = 0;
+            List<IndexNode> oldQSet = new List<IndexNode>(sizeRand);
+            double ratioOld = (double)pointsRand / sizeRand;
+            int pickedPointsOld = 0;
             topCnt = new int[10];
-            for (int tries2 = 0; tries2 < minRand; tries2++) {
-                double ratioActual = oldQSet.Count > 0 ? (double)boilOverOld / (double)oldQSet.Count : 0;
+            for (int tries = 0; tries < sizeRand; tries++) {
+                double ratioActual = oldQSet.Count > 0 ? (double)pickedPointsOld / oldQSet.Count : 0;
                 for (int i = 0; i < oldQPool.Length; i++) {
                     IndexNode idx = oldQPool[i];
                     int iTopic = idx.ID[2] - '0';
 
-                    if (idx.qType != QuestionType.Video && idx.blockedSecs() < 30 && !oldQSet.Contains(idx) && topCnt[iTopic] < Math.Max(minRand / 2, 5)) {
+                    if (idx.qType != QuestionType.Video && idx.blockedSecs() < 30 && !oldQSet.Contains(idx) && topCnt[iTopic] < Math.Max(sizeRand / 2, 5)) {
                         if (oldQSet.Count == 0
-                            || (oldQSet.Count == minRand - 1 && idx.errPoints == maxRand - boilOverOld)
-                            || (oldQSet.Count < minRand - 1 && ((ratioActual >= ratioOld && idx.errPoints <= ratioOld) || (ratioActual <= ratioOld && idx.errPoints >= ratioOld)))
+                            || (oldQSet.Count == sizeRand - 1 && idx.errPoints == pointsRand - pickedPointsOld)
+                            || (oldQSet.Count < sizeRand - 1 && ((ratioActual >= ratioOld && idx.errPoints <= ratioOld) || (ratioActual <= ratioOld && idx.errPoints >= ratioOld)))
                         ) {
-                            oldQSet.Add(idx); boilOverOld += idx.errPoints; topCnt[iTopic]++;
+                            oldQSet.Add(idx); pickedPointsOld += idx.errPoints; topCnt[iTopic]++;
                             break;
                         }
                     }
