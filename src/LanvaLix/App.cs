@@ -1400,7 +1400,7 @@ namespace LanvaLix
             if (context == 'E')
                 warningText += $"wird hier immer die gleiche Lerneinheit mit den gleichen {QuestionSet.QuestionsPerUnit} Fragen erzeugt.";
             else if (context == 'T')
-                warningText += $"werden hier immer die gleichen {QuestionSet.QuestionsPerTest} Fragen ausgewählt.";
+                warningText += $"werden hier immer die gleichen {QuestionSet.QuestionsPerTopic} Fragen ausgewählt.";
             else if (context == 'P')
                 warningText += $"wird immer die gleiche Probeprüfung mit den gleichen Fragen erzeugt.";
             else

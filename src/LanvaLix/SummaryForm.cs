@@ -331,9 +331,9 @@ namespace LanvaLix
 				
 				// height ...
 
-				float yTrendL = (float)Theo.ErrorTrend.Intersect;
-				// The trend is evaluated as Intersect + x*Slope, in percent, at x = 0 and x = n.
-				float yTrendR = (float)(Theo.ErrorTrend.Intersect + n * Theo.ErrorTrend.Slope);
+				float yTrendL = (float)Theo.ErrorTrend.Intercept;
+				// The trend is evaluated as Intercept + x*Slope, in percent, at x = 0 and x = n.
+				float yTrendR = (float)(Theo.ErrorTrend.Intercept + n * Theo.ErrorTrend.Slope);
 
 				// to pixel coordinates...
 

@@ -559,7 +559,7 @@ namespace TheoCore
     public class QuestionSet
     {
         public const int QuestionsPerUnit = Theo.QSetStdSize;       // a learning unit in Demo mode
-        public const int QuestionsPerTest = Theo.QSetTopicDemoSize; // a topic unit in Demo mode
+        public const int QuestionsPerTopic = Theo.QSetTopicDemoSize; // a topic unit in Demo mode
 
         private Question[]         Q;              // the question array
 
@@ -601,7 +601,7 @@ namespace TheoCore
             System.Text.StringBuilder S = new System.Text.StringBuilder(Length * 40 + 100);
             // The version and timestamp line is checked in deserialize by regex and by a minimum
             // version, so its layout must stay stable.
-            S.Append("2.4.2;" + Theo.serializeDateTime(DateTime.Now) + "\n");
+            S.Append(Theo.TheoCoreVersion + ";" + Theo.serializeDateTime(DateTime.Now) + "\n");
             S.Append(((int)(Type)).ToString() + ";");
             S.Append(Length.ToString() + ";");
             S.Append(Position.ToString() + ";");
@@ -678,7 +678,7 @@ namespace TheoCore
 
             updateSummary();
             
-            return ((notFailed)); // true if succcessfully deserialized all
+            return notFailed; // true if succcessfully deserialized all
         }
         
         public QuestionSet Filter(bool onlyTouched, bool onlyErrors, bool onlyNonBlocked)
@@ -880,7 +880,7 @@ namespace TheoCore
 
         public int    Interpretation {get { return interpretTrend();          } }
         public double Slope          {get { return slope;                     } }
-        public double Intersect      {get { return intercept;                 } }
+        public double Intercept      {get { return intercept;                 } }
         public int    Length         {get { return ErrPercent.Count;          } }
         public int    QuestionCount  {get { return PointHistory.Count;        } }
         
@@ -907,7 +907,7 @@ namespace TheoCore
             if (PointHistory.Count > POINT_HIST_SIZE) { PointHistory.RemoveRange(0, PointHistory.Count - POINT_HIST_SIZE); }
 
             updatePercentIntervals();
-            updateSlopeAndIntersect();
+            updateSlopeAndIntercept();
         }
         
         public string serialise()
@@ -933,7 +933,7 @@ namespace TheoCore
             if (PointHistory.Count > POINT_HIST_SIZE) { PointHistory.RemoveRange(0, PointHistory.Count - POINT_HIST_SIZE); }
             
             updatePercentIntervals();
-            updateSlopeAndIntersect();
+            updateSlopeAndIntercept();
         }
 
         private int interpretTrend()
@@ -1002,7 +1002,7 @@ namespace TheoCore
             }
         }
 
-        private void updateSlopeAndIntersect()
+        private void updateSlopeAndIntercept()
         {
             double xAvg = 0.0, yAvg = 0.0;
             slope = intercept = 0.0;
