@@ -152,7 +152,6 @@ namespace LanvaLix
 
             bool online = isINConnected(pingTimeout, offline);
 
-            var wl = LanvaLix.Properties.Settings.Default.WindowLocation;
             DefaultWindowLocation = LanvaLix.Properties.Settings.Default.WindowLocation;
             DefaultWindowSize = LanvaLix.Properties.Settings.Default.WindowSize;
             DefaultWindowState = LanvaLix.Properties.Settings.Default.WindowState;
@@ -388,7 +387,7 @@ namespace LanvaLix
                 else break;     // avoid endless-loop
             }
 
-            return rtfText.ToString();
+            return rtfText;
         }
 
         public static string convertToPlainRTF(string htmlText, System.Drawing.Font font, System.Drawing.Color color)
@@ -400,13 +399,13 @@ namespace LanvaLix
             {
                 cnv.Font = font;
                 cnv.ForeColor = color;
-                cnv.Text = plnText.ToString();
+                cnv.Text = plnText;
                 rtfText = cnv.Rtf.Trim();
                 if (rtfText.EndsWith(@"\par" + "\r\n}"))
                     rtfText = rtfText.Remove(rtfText.Length - 7, 6);
             }
 
-            return rtfText.ToString();
+            return rtfText;
         }
 
         public static string stripHtmlFromText(string htmlText)
@@ -1004,9 +1003,7 @@ namespace LanvaLix
             }
             catch
             {
-                var status = (int)HttpStatusCode.BadRequest;
-                LastHttpStatusCode = (HttpStatusCode)status;
-                return (HttpStatusCode)status;
+                return LastHttpStatusCode = HttpStatusCode.BadRequest;
             }
         }
 
@@ -1585,7 +1582,6 @@ namespace LanvaLix
         {
             int V1 = 0, V2 = 0;
             int SUB1 = 0, SUB2 = 0;
-            int SUBCNT1 = 0, SUBCNT2 = 0;
 
             v1 = v1.ToUpper();
             v2 = v2.ToUpper();
