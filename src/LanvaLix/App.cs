@@ -186,8 +186,8 @@ namespace LanvaLix
 
             if(File.Exists(THEOFILEPATH) && !Theo.deserialize(Theo.decrypt(File.ReadAllText(THEOFILEPATH, Encoding.ASCII))))
             {
-                string sstr = DateTime.Now.ToString("yyyyMMddHHmmss");
-                File.Move(THEOFILEPATH, Path.Combine(CONTENTPATH , "THEO_" + sstr + ".BACKUP"));
+                string timestamp = DateTime.Now.ToString("yyyyMMddHHmmss");
+                File.Move(THEOFILEPATH, Path.Combine(CONTENTPATH , "THEO_" + timestamp + ".BACKUP"));
                 showErrMessage("Fehler beim Einlesen der Userdaten und des Lernstatus. " +
                         "Sie müssen Ihren Aktivierungscode und Namen neu eingeben. " +
                         "Die App wird dann versuchen, Ihren letzten Lernstatus vom Server zurückzuladen (Online-Verbindung notwendig).",
@@ -208,8 +208,8 @@ namespace LanvaLix
             // Check reference dates if missing (before mainform is shown at first)
             if (Theo.ContentDate <= DateTime.MinValue)
             {
-                DateTime dt1, dt2;
-                Theo.getReferenceDates(out Theo.ContentDate, out dt2);
+                DateTime rd_grace;
+                Theo.getReferenceDates(out Theo.ContentDate, out rd_grace);
             }
 
             if ( Theo.ContentSelection == 0 || (Theo.ContentSelection == -1 && DateTime.Now > Theo.ContentDate) )
@@ -698,8 +698,8 @@ namespace LanvaLix
                     if (!File.Exists(pHiRes) || !File.Exists(pHiRes + "_anfang") || !File.Exists(pHiRes + "_ende")) hiresBytesMissing += hiresKBytes;
                 }
 
-                ulong freeBytes, totalBytes2, freeBytes2;
-                GetDiskFreeSpaceEx(CONTENTPATH, out freeBytes, out totalBytes2, out freeBytes2);
+                ulong freeBytes, totalBytes, totalFreeBytes;
+                GetDiskFreeSpaceEx(CONTENTPATH, out freeBytes, out totalBytes, out totalFreeBytes);
                 freeBytesAvailable = (long)freeBytes;
             }
         }
@@ -1142,13 +1142,13 @@ namespace LanvaLix
             }
         }
 
-        static long __t0 = 0;
+        static long takeTime_lastTicks = 0;
         public static void takeTime(int start = 999999)
         {
             long now = DateTime.Now.Ticks;
             if (start == 999999)
-                Console.WriteLine($"{(now - __t0) / 10000} ms");
-            __t0 = now;
+                Console.WriteLine($"{(now - takeTime_lastTicks) / 10000} ms");
+            takeTime_lastTicks = now;
         }
 
         /// <summary>
