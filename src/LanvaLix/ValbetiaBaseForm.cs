@@ -105,17 +105,17 @@ namespace LanvaLix
 		}
 		private void MenuUninstall_Click(object sender, EventArgs e)
 		{
-			string Directory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-			IEnumerable<string> files = System.IO.Directory.EnumerateFiles(Directory, "*uninstall*.exe");
+			string installPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+			IEnumerable<string> files = Directory.EnumerateFiles(installPath, "*uninstall*.exe");
 			// Takes the first "*uninstall*.exe" found next to the running assembly; an empty
 			// string means none was found.
 			string UninstallApp = files.Any() ? files.First() : "";
 			if (UninstallApp == "")
 			{
 				App.showErrMessage(
-					"Es konnte kein De-Installationsprogramm in " + Directory + " gefunden werden." +
+					"Es konnte kein De-Installationsprogramm in " + installPath + " gefunden werden." +
 					"\nUm Valbetia manuell zu deinstallieren, beende das Programm und lösche die folgenden beiden Verzeichnisse:" +
-					"\n    " + Directory +
+					"\n    " + installPath +
 					"\n    " + App.CONTENTPATH +
 					"\n" +
 					"\nAlternativ kannst Du die App auch über die Website www.lernportal.example neu installieren" +
@@ -124,12 +124,12 @@ namespace LanvaLix
 				);
 				return;
 			}
-			long mediasize, subsize, theosize, extrasize, othersize, diffinDirs;
-			App.calculateMediaSpace(out mediasize, out subsize, out theosize, out extrasize, out othersize, 0, null);
-			// Content size shown in the uninstall prompt: mediasize minus subsize minus (theosize
-			// minus extrasize), plus 4% (integer division by 25). Example: 1000 MB − 200 − (300 −
+			long hr_total, hr_missing, lr_total, lr_missing, free, diffinDirs;
+			App.calculateMediaSpace(out hr_total, out hr_missing, out lr_total, out lr_missing, out free, 0, null);
+			// Content size shown in the uninstall prompt: hr_total minus hr_missing minus (lr_total
+			// minus lr_missing), plus 4% (integer division by 25). Example: 1000 MB − 200 − (300 −
 			// 100) = 600, plus 24 gives 624 MB.
-			diffinDirs = mediasize - subsize - (theosize - extrasize);
+			diffinDirs = hr_total - hr_missing - (lr_total - lr_missing);
 			diffinDirs += diffinDirs / 25;
 			if (App.showConfirmationMessage(
 				"Soll die LanvaLix von diesem PC vollständig gelöscht werden?" +
@@ -168,7 +168,7 @@ namespace LanvaLix
 					App.showErrMessage(
 						"Das De-Installationsprogramm " + UninstallApp + " konnte nicht gestartet werden." +
 						"\nUm Valbetia manuell zu deinstallieren, lösche das Verzeichnis:" +
-						"\n    " + Directory,
+						"\n    " + installPath,
 						"De-Installation nicht abgeschlossen"
 					);
 				}
