@@ -87,7 +87,7 @@ namespace LanvaLix
             if (Theo.GZG[Theo.FSKSelection].LastMile)
                 Theo.QS = Theo.Index.createLastMileUnit(Theo.FSKSelection);
             else
-                Theo.QS = Theo.Index.createExerciseUnit(LearnMode.Automatic, Theo.FSKSelection, 0, 30);
+                Theo.QS = Theo.Index.createExerciseUnit(LearnMode.Automatic, Theo.FSKSelection, 0, Theo.QSetStdSize);
             App.CurrentQSType = "E";
             App.gotoForm(typeof(QuestionForm));
         }
