@@ -167,10 +167,10 @@ namespace LanvaLix
 			// On the video intro only the play counter is laid out; options and numeric input stay
 			// hidden, so the method returns here.
 			if (Q.qType == QuestionType.Video && !Q.videoTaskShown && !QS.isEvaluated) {
-				if (Q.videoPlayCount < 5) {
+				if (Q.videoPlayCount < Theo.MaxVideoPlay) {
 					VideoInfoLabel1.Text = "Sie können sich den Film noch";
 					// Remaining plays out of five, e.g. 2 plays shown as "3".
-					VideoInfoLabel2.Text = (5 - Q.videoPlayCount).ToString();
+					VideoInfoLabel2.Text = (Theo.MaxVideoPlay - Q.videoPlayCount).ToString();
 					VideoInfoLabel3.Text = "mal ansehen.";
 				} else {
 					VideoInfoLabel1.Text = "Sie können sich den Film";
@@ -405,7 +405,7 @@ namespace LanvaLix
 			// ggf. VideoPlayBtn ausgrauen (spätestens nach dem 5. abspielen)
 			if (Q.qType == QuestionType.Video && !Q.videoTaskShown) {
 				// Five plays at most; the task button appears only after the first play.
-				VideoPlayBtn.Enabled = Q.videoPlayCount < 5;
+				VideoPlayBtn.Enabled = Q.videoPlayCount < Theo.MaxVideoPlay;
 				ShowAnswersBtn.Visible = Q.videoPlayCount > 0;
 		}	}
 
@@ -694,7 +694,7 @@ namespace LanvaLix
 		{
 			// While plays remain, the learner must confirm leaving the video; after the fifth play
 			// the task opens directly.
-			if (Q.videoPlayCount < 5) {
+			if (Q.videoPlayCount < Theo.MaxVideoPlay) {
 				using (var STF = new TestShowTaskForm()) {
 					if (STF.ShowDialog() != DialogResult.Yes) return;
 			}	}
@@ -771,7 +771,7 @@ namespace LanvaLix
 				return;
 			// While plays remain before the task is shown, clicking the image starts the video;
 			// otherwise it toggles full view.
-			if (Q.qType == QuestionType.Video && !Q.videoTaskShown && Q.videoPlayCount < 5)
+			if (Q.qType == QuestionType.Video && !Q.videoTaskShown && Q.videoPlayCount < Theo.MaxVideoPlay)
 				VideoPlayBtn.PerformClick();
 			else
 				switchToFullForm(!ImageFullForm);
