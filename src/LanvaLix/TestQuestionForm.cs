@@ -191,10 +191,10 @@ namespace LanvaLix
 			else
 				QuestionText.Font = App.scaleFont(QFont, 4f);
 			
-			var PES = PrefixText; var opt1 = Option1Text; var opt2 = Option2Text; var opt3 = Option3Text;
+			var prefix = PrefixText; var opt1 = Option1Text; var opt2 = Option2Text; var opt3 = Option3Text;
 			NumAnswerL0.Font = NumAnswerL1.Font = NumAnswerL2.Font = NumInput1.Font = NumInput2.Font =
 				OKInput1.Font = OKInput2.Font =
-				opt3.Font = opt2.Font = opt1.Font = PES.Font =
+				opt3.Font = opt2.Font = opt1.Font = prefix.Font =
 				(l2rLanguage)? AFont : App.scaleFont(AFont, 4f);
 
 			// adjust Font-size of QuestionText so that QuestionText fills its bounds but doesn't exceed it
@@ -377,19 +377,19 @@ namespace LanvaLix
 			}
 			
 			// Zähle markierte und beantwortete Fragen
-			int nmarked00 = 0, nmarked20 = 0, ntouched = 0;
+			int nmarkedG = 0, nmarkedZ = 0, ntouched = 0;
 			for (int i=0; i<QS.Length; i++) {
 				if (QS[i].isMarked) {
 					// IDs starting with '1' mark the Grundstoff tab; all others mark the
 					// Zusatzstoff tab.
-					if (QS[i].ID[0] == '1') nmarked00++; else nmarked20++;
+					if (QS[i].ID[0] == '1') nmarkedG++; else nmarkedZ++;
 				}
 				if (QS[i].isTouched()) ntouched++;
 			}
 			TabG.BackColor = (Section == 'G')? BGDarkGreen : Color.White;
 			TabZ.BackColor = (Section == 'Z')? BGDarkGreen : Color.White;
-			TabG.Image = (nmarked00 > 0)? Properties.Resources.yellowMark : null;
-			TabZ.Image = (nmarked20 > 0)? Properties.Resources.yellowMark : null;
+			TabG.Image = (nmarkedG > 0)? Properties.Resources.yellowMark : null;
+			TabZ.Image = (nmarkedZ > 0)? Properties.Resources.yellowMark : null;
 			// TabG sizes itself and its width changes with the mark image, so TabZ is moved to sit
 			// right after it.
 			TabZ.Left = TabG.Left + TabG.Width;
@@ -488,26 +488,26 @@ namespace LanvaLix
 			if (Theo.Audio) App.speakTextOrPause(null);
 			collectStudyTime();
 			using (var SF = new TestSubmitForm()) {
-				int icntU = 0, icntM = 0, i;
+				int nUnanswered = 0, nMarked = 0, i;
 				// Prüfe auf unbeantwortete bzw. markierte Fragen
 				for (i = 0; i < QS.Length; i++) {
-					if (!QS[i].isTouched()) icntU++;
-					if (QS[i].isMarked)     icntM++;
+					if (!QS[i].isTouched()) nUnanswered++;
+					if (QS[i].isMarked)     nMarked++;
 				}
 
-				if (icntU == 0)
+				if (nUnanswered == 0)
 					SF.UnAnsweredLbl.Text = "";
-				else if (icntU == 1)
-					SF.UnAnsweredLbl.Text = String.Format("Es ist noch {0} von {1} Fragen unbeantwortet!", icntU, QS.Length);
+				else if (nUnanswered == 1)
+					SF.UnAnsweredLbl.Text = String.Format("Es ist noch {0} von {1} Fragen unbeantwortet!", nUnanswered, QS.Length);
 				else
-					SF.UnAnsweredLbl.Text = String.Format("Es sind noch {0} von {1} Fragen unbeantwortet!", icntU, QS.Length);
+					SF.UnAnsweredLbl.Text = String.Format("Es sind noch {0} von {1} Fragen unbeantwortet!", nUnanswered, QS.Length);
 
-				if (icntM == 0)
+				if (nMarked == 0)
 					SF.MarkedLbl.Text = "";
-				else if (icntM == 1)
-					SF.MarkedLbl.Text = String.Format("Es ist noch {0} Frage markiert!", icntM);
+				else if (nMarked == 1)
+					SF.MarkedLbl.Text = String.Format("Es ist noch {0} Frage markiert!", nMarked);
 				else
-					SF.MarkedLbl.Text = String.Format("Es sind noch {0} Fragen markiert!", icntM);
+					SF.MarkedLbl.Text = String.Format("Es sind noch {0} Fragen markiert!", nMarked);
 
 				SF.StartPosition = FormStartPosition.CenterParent;
 				SF.ShowDialog(this);
@@ -579,8 +579,8 @@ namespace LanvaLix
 				if (l2rLanguage || !App.hasArabicChars(Q.explainText)) {
 					ExplainText.Rtf = App.convertToRTF(Q.explainText, ExplainText.Font, ExplainText.ForeColor);
 				} else {
-					using (var pst = new Font("Microsoft Sans Serif", ExplainText.Font.Size))
-						ExplainText.Rtf = App.convertToPlainRTF(Q.explainText, pst, ExplainText.ForeColor);
+					using (var sansFont = new Font("Microsoft Sans Serif", ExplainText.Font.Size))
+						ExplainText.Rtf = App.convertToPlainRTF(Q.explainText, sansFont, ExplainText.ForeColor);
 				}
 			} catch(ArgumentException) {
 				ExplainText.Text = App.stripHtmlFromText(Q.explainText);
