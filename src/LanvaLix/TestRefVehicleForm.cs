@@ -24,7 +24,7 @@ namespace LanvaLix {
         }
 
 
-        private void ShowTaskYes_Click(object sender, EventArgs e) {
+        private void OK_Click(object sender, EventArgs e) {
             DialogResult = DialogResult.Yes;
         }
 
@@ -76,7 +76,7 @@ namespace LanvaLix {
             this.OK.TabIndex = 0;
             this.OK.Text = "OK";
             this.OK.UseVisualStyleBackColor = false;
-            this.OK.Click += new EventHandler(this.ShowTaskYes_Click);
+            this.OK.Click += new EventHandler(this.OK_Click);
             // 
             // HeaderLabel
             // 
