@@ -120,14 +120,14 @@ namespace LanvaLix
 		{
 			// Clicks on child labels and pictures are routed to their parent panel.
 			var panel	= sender is Panel ? sender as Panel : ((Control)sender).Parent as Panel;
-			var topic	= 1;
+			int topic;
 			// Digits 2-3 of the panel name are the topic number ("T07Panel" gives 7), so renamed
 			// panels must keep that pattern; if parsing fails, topic is 0.
 			int.TryParse(panel.Name.Substring(1, 2), out topic);
 			if (panel.Tag.ToString() == "ON")
 			{
 				App.checkAndShowDemoWarning(context: 'T');
-				Theo.QS = Theo.Index.createExerciseUnit(Theo.LearnMode, Theo.FSKSelection, topic, maxQuestions: 30);
+				Theo.QS = Theo.Index.createExerciseUnit(Theo.LearnMode, Theo.FSKSelection, topic, maxQuestions: Theo.QSetStdSize);
 				App.CurrentQSType = "T";
 				App.gotoForm(typeof(QuestionForm));
 			}
