@@ -197,7 +197,7 @@ namespace LanvaLix
 			float s = cumW * 0.01f;
 			// With cx = 400: cumW = 240, s = 2.4, w = (240 - 21.6)/10 = 21.84, p ≈ 2.18 and hp ≈
 			// 6.55. The width is sized for ten columns.
-			float w = (cumW - 9*s) / 10;   // 9*s because between 10 columns there are 9 intermediate spaces
+			float w = (cumW - (ErrorTrend.ERR_HIST_SIZE-1)*s) / ErrorTrend.ERR_HIST_SIZE;   // between n columns there are n-1 intermediate spaces
 
 			float p = w * 0.1f;  // width of line-drawn border = 10 percent of whole block width
 			const float bottom = 3;  // minimum height of a block, in border widths
@@ -210,7 +210,6 @@ namespace LanvaLix
 	   	Brush bOrange    = new SolidBrush(App.RGBOrangeCI);
 
 			HatchBrush bHB   = new HatchBrush(HatchStyle.Percent20, App.RGBOrangeCI, App.RGBDarkBlueCI);  // +20% orange
-			Pen       pen    = new Pen(App.RGBOrangeCI, (float)p);
 
 			// Draw cumulative chart of error percentage ...
 			//----------------------------------------------
@@ -228,13 +227,10 @@ namespace LanvaLix
 				float h = scY * Theo.ErrorTrend[idx] + hp;
 				float  x = xL + idx * (w + s);
 
-				// Determine left & upper corner and width,height:
+				// Determine upper corner:
 
-				float X  = x;
 				// The bottom edge sits on the last pixel row, cy-1.
 				float Y  = cy-1-h;
-				float W  = w;
-				float H  = h;
 
 				// Remember minimum and maximum points:
 
@@ -253,7 +249,7 @@ namespace LanvaLix
 				// Titled rectangle with filled border & void/hatched inside ...
 				//--------------------------------------------------------------
 
-				RectangleF r  = new RectangleF(X, Y, W, H);
+				RectangleF r  = new RectangleF(x, Y, w, h);
 				RectangleF ir = RectangleF.Inflate(r, -p, -p);
 
 				burin.FillRectangle(bOrange, r);
@@ -345,7 +341,7 @@ namespace LanvaLix
 
 				// Fat triangle as arrowhead:
 
-				float slope = (float)(pyTrendR - pyTrendL) / (float)(xTrendR - xTrendL);  // slope of the trend line
+				float slope = (pyTrendR - pyTrendL) / (xTrendR - xTrendL);  // slope of the trend line
 
 				// 999999 stands in for a vertical normal when the line is horizontal.
 				float normSlope = slope != 0 ? -1 / slope : 999999;   // normal slope: -1/m
@@ -402,7 +398,7 @@ namespace LanvaLix
 		  	// arrow tip.
 		  	float sx1 = Math.Max(xTrendR, p2.X) + w/2;  // draw it after right corner of trend line/arrow head
 		  	float sx2 = sx1 + sw/2;  // horizontal center of the smiley
-		  	float smileyY = pyTrendR + (float)slope * (sx2-xTrendR) - sh/2;  // raise by half of its height
+		  	float smileyY = pyTrendR + slope * (sx2-xTrendR) - sh/2;  // raise by half of its height
 		  	
 		  	if (smileyY < 0)
 		  		smileyY = 0;
@@ -470,7 +466,7 @@ namespace LanvaLix
 		if (w>0){
   		// Small non-zero counts are raised to BalH/4. With 5 of 1000 questions and maxW 100, 0.5
   		// px becomes BalH/4.
-  		w = (float)(Math.Max(w/cStat*maxW, relHV));
+  		w = Math.Max(w/cStat*maxW, relHV);
       painter.FillRectangle(grünBrush, x, y, w, BalH);
 			painter.DrawRectangle(blauRand, x, y, w, BalH);
 			painter.DrawString(Stats[0,(int)Index.StatCnt.Reif].ToString(), f, blauBrush, x+w+BalH/2, y-hVer);
@@ -482,7 +478,7 @@ namespace LanvaLix
 		// Questions to repeat 1x:
 		w = Stats[0,(int)Index.StatCnt.Repeat1a] + Stats[0,(int)Index.StatCnt.Repeat1b];
 		if (w>0){
-  		w = (float)(Math.Max(w/cStat*maxW, relHV));
+  		w = Math.Max(w/cStat*maxW, relHV);
       painter.FillRectangle(hellGrünBrush, x, y, w, BalH);
 			painter.DrawRectangle(blauRand, x, y, w, BalH);
 			painter.DrawString((Stats[0,(int)Index.StatCnt.Repeat1a]+Stats[0,(int)Index.StatCnt.Repeat1b]).ToString(), f, blauBrush, x+w+BalH/2, y-hVer);
@@ -493,10 +489,10 @@ namespace LanvaLix
 		// Questions to repeat 2x:
 		w = Stats[0,(int)Index.StatCnt.Repeat2];
 		if (w>0){
-	  	w = (float)(Math.Max(w/cStat*maxW, relHV));
+	  	w = Math.Max(w/cStat*maxW, relHV);
 		  painter.FillRectangle(gelbBrush, x, y, w, BalH);
 			painter.DrawRectangle(blauRand, x, y, w, BalH);
-			painter.DrawString((Stats[0,(int)Index.StatCnt.Repeat2].ToString()), f, blauBrush, x+w+BalH/2, y-hVer);
+			painter.DrawString(Stats[0,(int)Index.StatCnt.Repeat2].ToString(), f, blauBrush, x+w+BalH/2, y-hVer);
 			painter.DrawString("noch 2x zu wiederholen", f, blauBrush, x-painter.MeasureString("noch 2x zu wiederholen", f).Width-BalH/2, y-hVer);
 			y += BalH + relVV;
 		}
@@ -504,7 +500,7 @@ namespace LanvaLix
 		// Questions answered wrong:
 		w = Stats[0,(int)Index.StatCnt.New];
 		if (w>0){
-	  	w = (float)(Math.Max(w/cStat*maxW, relHV));
+	  	w = Math.Max(w/cStat*maxW, relHV);
 		  painter.FillRectangle(rotBrush, x, y, w, BalH);
 			painter.DrawRectangle(blauRand, x, y, w, BalH);
 			painter.DrawString(Stats[0,(int)Index.StatCnt.New].ToString(), f, blauBrush, x+w+BalH/2, y-hVer);
@@ -515,7 +511,7 @@ namespace LanvaLix
 		// Questions still unanswered:
 		w = Stats[0,(int)Index.StatCnt.Repeat0];
 		if (w>0){
-	  	w = (float)(Math.Max(w/cStat*maxW, relHV));
+	  	w = Math.Max(w/cStat*maxW, relHV);
 		  painter.FillRectangle(weißBrush, x, y, w, BalH);
 			painter.DrawRectangle(blauRand, x, y, w, BalH);
 			painter.DrawString(Stats[0,(int)Index.StatCnt.Repeat0].ToString(), f, blauBrush, x+w+BalH/2, y-hVer);
@@ -545,7 +541,7 @@ namespace LanvaLix
 		else
 		{
 			// 30 questions in automatic mode, unless the class is on its last mile.
-			Theo.QS = Theo.Index.createExerciseUnit(LearnMode.Automatic, Theo.FSKSelection, 0, 30);
+			Theo.QS = Theo.Index.createExerciseUnit(LearnMode.Automatic, Theo.FSKSelection, 0, Theo.QSetStdSize);
 		}
 
 		App.CurrentQSType = "E";
