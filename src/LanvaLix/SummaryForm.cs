@@ -174,10 +174,10 @@ namespace LanvaLix
 
 			Bitmap bmp = new Bitmap(cx, cy);
 
-			Graphics burin = Graphics.FromImage(bmp);
+			Graphics painter = Graphics.FromImage(bmp);
 
-			burin.SmoothingMode = SmoothingMode.AntiAlias;
-			burin.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+			painter.SmoothingMode = SmoothingMode.AntiAlias;
+			painter.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 
 			// Determine scales ...
 			//---------------------
@@ -200,8 +200,8 @@ namespace LanvaLix
 			float w = (cumW - (ErrorTrend.ERR_HIST_SIZE-1)*s) / ErrorTrend.ERR_HIST_SIZE;   // between n columns there are n-1 intermediate spaces
 
 			float p = w * 0.1f;  // width of line-drawn border = 10 percent of whole block width
-			const float bottom = 3;  // minimum height of a block, in border widths
-			float hp = bottom * p;
+			const float minBlockHeight = 3;  // minimum height of a block, in border widths
+			float hp = minBlockHeight * p;
 			// define pens and brushes ...
 			//----------------------------
 
@@ -252,7 +252,7 @@ namespace LanvaLix
 				RectangleF r  = new RectangleF(x, Y, w, h);
 				RectangleF ir = RectangleF.Inflate(r, -p, -p);
 
-				burin.FillRectangle(bOrange, r);
+				painter.FillRectangle(bOrange, r);
 
 				Brush inner = bBlue;
 								
@@ -263,7 +263,7 @@ namespace LanvaLix
 				else if (idx == Theo.ErrorTrend.Length-1)
 					inner = bHB;  // hatched
 
-				burin.FillRectangle(inner, ir);
+				painter.FillRectangle(inner, ir);
 
 	    } // for idx ...  (each column)
 
@@ -285,12 +285,12 @@ namespace LanvaLix
 				// points. Otherwise only the maximum is marked.
 				if (Theo.ErrorTrend.Max() - Theo.ErrorTrend.Min() >= 10)
 				{
-					burin.DrawLine(pDash, lx, yMn, xMn, yMn);
-					burin.DrawString(string.Format("{0}%", Theo.ErrorTrend.Min()), f, bBlue, lx, yMn-1*f.GetHeight());
+					painter.DrawLine(pDash, lx, yMn, xMn, yMn);
+					painter.DrawString(string.Format("{0}%", Theo.ErrorTrend.Min()), f, bBlue, lx, yMn-1*f.GetHeight());
 				}
 
-				burin.DrawLine(pDash, lx, yMx, xMx, yMx);
-				burin.DrawString(string.Format("{0}%", Theo.ErrorTrend.Max()), f, bBlue, lx, yMx-1*f.GetHeight());
+				painter.DrawLine(pDash, lx, yMx, xMx, yMx);
+				painter.DrawString(string.Format("{0}%", Theo.ErrorTrend.Max()), f, bBlue, lx, yMx-1*f.GetHeight());
 
 			} // if >1 ...
 
@@ -337,7 +337,7 @@ namespace LanvaLix
 
 				float pyTrendR = cy - 1 - yTrendR * scY - hp;
 
-				burin.DrawLine(pTrend, xTrendL, pyTrendL, xTrendR, pyTrendR);
+				painter.DrawLine(pTrend, xTrendL, pyTrendL, xTrendR, pyTrendR);
 
 				// Fat triangle as arrowhead:
 
@@ -348,12 +348,12 @@ namespace LanvaLix
 
 				// (sx, sy) is a step of w/2 along the line, so the tip lies half a column beyond
 				// xTrendR.
-				float sx = w / 2 / (float)Math.Sqrt(1 + slope * slope);  // x-catheter of half of the width along the trend line
-				float sy = sx * slope;  // y-catheter along the trend line
+				float sx = w / 2 / (float)Math.Sqrt(1 + slope * slope);  // x-leg of half of the width along the trend line
+				float sy = sx * slope;  // y-leg along the trend line
 				
 				// (hx, hy) is w/4 along the normal, so the base of the head is w/2 wide.
-				float hx = w/4 / (float)Math.Sqrt(1 + normSlope * normSlope);  // x-catheter of half the width of the head
-				float hy = hx * normSlope;  // y-catheter of half the width of the head
+				float hx = w/4 / (float)Math.Sqrt(1 + normSlope * normSlope);  // x-leg of half the width of the head
+				float hy = hx * normSlope;  // y-leg of half the width of the head
 
 				PointF p2 = new PointF(xTrendR+sx, pyTrendR+sy);  // tip of arrowhead
 
@@ -371,10 +371,10 @@ namespace LanvaLix
 
 				// The base points step back from the tip after any clamping, so the head follows
 				// the moved tip.
-				PointF p1 = new PointF(p2.X-sx+hx, p2.Y-sy+hy);  // one side head catheter
+				PointF p1 = new PointF(p2.X-sx+hx, p2.Y-sy+hy);  // one base corner of the head
 				PointF p3 = new PointF(p2.X-sx-hx, p2.Y-sy-hy);  // other side
 
-				burin.FillPolygon(new SolidBrush(clr), new PointF[] { p2, p1, p3 });  // x,y of each polygon
+				painter.FillPolygon(new SolidBrush(clr), new PointF[] { p2, p1, p3 });  // x,y of each polygon
 
 				// Smiley ...
 				//-----------
@@ -406,12 +406,12 @@ namespace LanvaLix
 		  	if (smileyY + sh > cy)
 		  		smileyY -= smileyY+sh-cy;
 		  	
-		  	burin.DrawImage(smiley, sx1, smileyY, sw, sh);
+		  	painter.DrawImage(smiley, sx1, smileyY, sw, sh);
 		  	
 
 	  } // if >1 ...
 
-			burin.Dispose();
+			painter.Dispose();
 			ErrorChart.Image = bmp;
 			ErrorChart.Visible = true;
 	}
@@ -437,8 +437,8 @@ namespace LanvaLix
 		float maxW = ProgressChart.Width * 0.25f;
 		float BalH = f.Height*0.8f;
 
-		float relVV = BalH/2;
-		float relHV = BalH/4;
+		float barGap = BalH/2;
+		float minBarW = BalH/4;
 
 		Pen blauRand = new Pen(new SolidBrush(App.RGBDarkBlueCI), Math.Max(BalH/20, 1));
 
@@ -466,57 +466,57 @@ namespace LanvaLix
 		if (w>0){
   		// Small non-zero counts are raised to BalH/4. With 5 of 1000 questions and maxW 100, 0.5
   		// px becomes BalH/4.
-  		w = Math.Max(w/cStat*maxW, relHV);
+  		w = Math.Max(w/cStat*maxW, minBarW);
       painter.FillRectangle(grünBrush, x, y, w, BalH);
 			painter.DrawRectangle(blauRand, x, y, w, BalH);
 			painter.DrawString(Stats[0,(int)Index.StatCnt.Reif].ToString(), f, blauBrush, x+w+BalH/2, y-hVer);
 			painter.DrawString("prüfungsreif", f, blauBrush, x-painter.MeasureString("prüfungsreif", f).Width-BalH/2, y-hVer);
 			// Only drawn bars advance y, so empty states leave no gap.
-			y += BalH + relVV;
+			y += BalH + barGap;
 		}
 
 		// Questions to repeat 1x:
 		w = Stats[0,(int)Index.StatCnt.Repeat1a] + Stats[0,(int)Index.StatCnt.Repeat1b];
 		if (w>0){
-  		w = Math.Max(w/cStat*maxW, relHV);
+  		w = Math.Max(w/cStat*maxW, minBarW);
       painter.FillRectangle(hellGrünBrush, x, y, w, BalH);
 			painter.DrawRectangle(blauRand, x, y, w, BalH);
 			painter.DrawString((Stats[0,(int)Index.StatCnt.Repeat1a]+Stats[0,(int)Index.StatCnt.Repeat1b]).ToString(), f, blauBrush, x+w+BalH/2, y-hVer);
 			painter.DrawString("noch 1x zu wiederholen", f, blauBrush, x-painter.MeasureString("noch 1x zu wiederholen", f).Width-BalH/2, y-hVer);
-			y += BalH + relVV;
+			y += BalH + barGap;
 		}
 
 		// Questions to repeat 2x:
 		w = Stats[0,(int)Index.StatCnt.Repeat2];
 		if (w>0){
-	  	w = Math.Max(w/cStat*maxW, relHV);
+	  	w = Math.Max(w/cStat*maxW, minBarW);
 		  painter.FillRectangle(gelbBrush, x, y, w, BalH);
 			painter.DrawRectangle(blauRand, x, y, w, BalH);
 			painter.DrawString(Stats[0,(int)Index.StatCnt.Repeat2].ToString(), f, blauBrush, x+w+BalH/2, y-hVer);
 			painter.DrawString("noch 2x zu wiederholen", f, blauBrush, x-painter.MeasureString("noch 2x zu wiederholen", f).Width-BalH/2, y-hVer);
-			y += BalH + relVV;
+			y += BalH + barGap;
 		}
 
 		// Questions answered wrong:
 		w = Stats[0,(int)Index.StatCnt.New];
 		if (w>0){
-	  	w = Math.Max(w/cStat*maxW, relHV);
+	  	w = Math.Max(w/cStat*maxW, minBarW);
 		  painter.FillRectangle(rotBrush, x, y, w, BalH);
 			painter.DrawRectangle(blauRand, x, y, w, BalH);
 			painter.DrawString(Stats[0,(int)Index.StatCnt.New].ToString(), f, blauBrush, x+w+BalH/2, y-hVer);
 			painter.DrawString("falsch beantwortet", f, blauBrush, x-painter.MeasureString("falsch beantwortet", f).Width-BalH/2, y-hVer);
-			y += BalH + relVV;
+			y += BalH + barGap;
 		}
 
 		// Questions still unanswered:
 		w = Stats[0,(int)Index.StatCnt.Repeat0];
 		if (w>0){
-	  	w = Math.Max(w/cStat*maxW, relHV);
+	  	w = Math.Max(w/cStat*maxW, minBarW);
 		  painter.FillRectangle(weißBrush, x, y, w, BalH);
 			painter.DrawRectangle(blauRand, x, y, w, BalH);
 			painter.DrawString(Stats[0,(int)Index.StatCnt.Repeat0].ToString(), f, blauBrush, x+w+BalH/2, y-hVer);
 			painter.DrawString("noch unbeantwortet", f, blauBrush, x-painter.MeasureString("noch unbeantwortet", f).Width-BalH/2, y-hVer);
-			y += BalH + relVV;
+			y += BalH + barGap;
 		}
 		
 		ProgressChart.Image = bmp;
