@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using TheoCore;
 
 using static TheoCore.Theo;
 
@@ -95,13 +96,13 @@ public class StatsForm : ValbetiaBaseForm
        {var bm = new Bitmap(size.Width,size.Height);
         var gr = Graphics.FromImage(bm);
         
-        int wn= Stats[i,6];
+        int ready= Stats[i,(int)IndexMap.StatCnt.Reif];
         // The two counts are shown together as one light-green segment.
-        int wr= Stats[i,4]+Stats[i,5];
-        int fg= Stats[i,3];
-        int fr= Stats[i,1];
-        int qc= Stats[i,0];                       // total question count
-        int re= Stats[i,7];                       // % of points required for test
+        int repeat1= Stats[i,(int)IndexMap.StatCnt.Repeat1a]+Stats[i,(int)IndexMap.StatCnt.Repeat1b];
+        int repeat2= Stats[i,(int)IndexMap.StatCnt.Repeat2];
+        int wrong= Stats[i,(int)IndexMap.StatCnt.New];
+        int qc= Stats[i,(int)IndexMap.StatCnt.Questions];   // total question count
+        int pct= Stats[i,(int)IndexMap.StatCnt.PctLearned]; // learning progress in %
        
         // A topic without questions for this class gets no image, which updateCharts uses to hide
         // the bar and the click and hover handlers use to skip details.
@@ -120,29 +121,29 @@ public class StatsForm : ValbetiaBaseForm
         int x0 = rect.X+w;
         int dw;
 
-        if (wn>0)            
-          {dw=(w*wn + qc/2)/qc;
+        if (ready>0)            
+          {dw=(w*ready + qc/2)/qc;
            rect.Width=dw;
            gr.FillRectangle(new SolidBrush(Color.FromArgb(10,128,10)),rect);
            rect.X+=dw;
            }
 
-        if (wr>0)            
-          {dw=(w*wr + qc/2)/qc;
+        if (repeat1>0)            
+          {dw=(w*repeat1 + qc/2)/qc;
            rect.Width=dw;
            gr.FillRectangle(new SolidBrush(Color.FromArgb(10,255,10)),rect);
            rect.X+=dw;
            }
 
-        if (fg>0)           
-          {dw=(w*fg + qc/2)/qc;
+        if (repeat2>0)           
+          {dw=(w*repeat2 + qc/2)/qc;
            rect.Width=dw;
            gr.FillRectangle(new SolidBrush(Color.FromArgb(255,220,000)),rect);
            rect.X+=dw;
            }
 
-        if (fr>0)           
-          {dw=Math.Max((w*fr + qc/2)/qc,pw);
+        if (wrong>0)           
+          {dw=Math.Max((w*wrong + qc/2)/qc,pw);
            if (rect.X+dw > x0)
               rect.X = x0-dw;
            rect.Width=dw;
@@ -150,7 +151,7 @@ public class StatsForm : ValbetiaBaseForm
            }
 
         // printed label for test ready
-        if (re >= 100)
+        if (pct >= 100)
           {string txt = "prüfungsreif !";
            Font testfont = new Font("Arial",9);
            Size siz = App.measureText(txt,testfont); 
@@ -235,7 +236,7 @@ public class StatsForm : ValbetiaBaseForm
     void closeOpenDetails()
       {if (StatsDetails != null)
           { StatsDetails.Close();
-            StatsDetails.Dispose();;
+            StatsDetails.Dispose();
             StatsDetails = null;
           }    
       }
