@@ -335,7 +335,7 @@ namespace LanvaLix
             InitializeComponent();
             this.label.Text = Array.IndexOf(Theo.FSK, Theo.FSKSelection) >= 0 ? Theo.FSKSelection : Theo.FSK[0];
             adjustTextSize();
-            set_FSK_Selection();
+            setFSKSelection();
             this.Visible = this.Enabled = Theo.FSK.Length > 1;
         }
 
@@ -349,11 +349,11 @@ namespace LanvaLix
 
             // The selection is stored before SelectionChanged fires, because FitnessForm's handler
             // reads Theo.FSKSelection.
-            set_FSK_Selection();
+            setFSKSelection();
             if (SelectionChanged != null) { SelectionChanged(this, e); }
         }
 
-        private void set_FSK_Selection()
+        private void setFSKSelection()
         {
             Theo.FSKSelection = this.label.Text;
         }
