@@ -48,8 +48,8 @@ namespace LanvaLix
 
             // Any status but Failed means passed; the critical-error count is passed in as well as
             // the points.
-            TestStatus bestanden = Theo.getTestStatus(maxErrPoints, QS.cntErrorPoints, QS.cntErrorCritical);
-            if (bestanden != TestStatus.Failed)
+            TestStatus result = Theo.getTestStatus(maxErrPoints, QS.cntErrorPoints, QS.cntErrorCritical);
+            if (result != TestStatus.Failed)
             {
                 // bestanden
                 PassFailLbl.Text = "bestanden";
