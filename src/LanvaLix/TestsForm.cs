@@ -59,7 +59,7 @@ namespace LanvaLix {
             // matching test in history order.
             TestInfos = new TestInfo[] { TestInfo0, TestInfo1, TestInfo2, TestInfo3, TestInfo4 };
             // Only the first call changes the text; later calls find no "*" and leave it alone.
-            lblInfoText.Text = lblInfoText.Text.Replace("*", "10");
+            lblInfoText.Text = lblInfoText.Text.Replace("*", Theo.TT_ExpiryDays.ToString());
             int i = 0;
             // At the beginning make all controls invisible
             foreach (var testinfo in TestInfos) {
